@@ -49,10 +49,10 @@ namespace brandui
             this.SysColWPFChild = new MyNamespace.MyWPFUserControl();
             this.LayColWPF = new System.Windows.Forms.Integration.ElementHost();
             this.LayColWPFChild = new MyNamespace.MyWPFUserControl();
-            this.LayDetD = new brandui.AcColorComboBox();
-            this.LayColD = new brandui.AcColorComboBox();
-            this.SysCol = new brandui.AcColorComboBox();
-            this.LayCol = new brandui.AcColorComboBox();
+            this.LayDetD = new iutility.AcColorComboBox();
+            this.LayColD = new iutility.AcColorComboBox();
+            this.SysCol = new iutility.AcColorComboBox();
+            this.LayCol = new iutility.AcColorComboBox();
             this.groupBoxbrand.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -487,11 +487,11 @@ namespace brandui
         public System.Windows.Forms.TextBox SysName;
         public System.Windows.Forms.ComboBox SysLT;
         public System.Windows.Forms.ComboBox LayLT;
-        public brandui.AcColorComboBox SysCol;
-        public brandui.AcColorComboBox LayCol;
-        public brandui.AcColorComboBox LayColD;
+        public iutility.AcColorComboBox SysCol;
+        public iutility.AcColorComboBox LayCol;
+        public iutility.AcColorComboBox LayColD;
         public System.Windows.Forms.Label lbllayerdetail2;
-        public brandui.AcColorComboBox LayDetD;
+        public iutility.AcColorComboBox LayDetD;
         public System.Windows.Forms.Label lbllayerdetail1;
         private System.Windows.Forms.Integration.ElementHost LayDetDWPF;
         private MyNamespace.MyWPFUserControl LayDetDWPFChild;
