@@ -1853,6 +1853,8 @@ namespace iutility
         public static string BRAND_SubTabControlVALUE;
         public static string BRAND_SubTabControl1ENV;
         public static string BRAND_SubTabControl1VALUE;
+        public static string BRAND_SubTabControl2ENV;
+        public static string BRAND_SubTabControl2VALUE;
 
         public static string BRAND_ButtonToRestoreENV;
         public static string BRAND_ButtonToRestoreVALUE;

@@ -76,7 +76,7 @@ namespace brandui
         /// </summary>
         public void GetEnvValues()
         {
-            GetPropertyList(new Properties());
+            GetPropertyList(new iutility.Properties());
         }
 
         /// <summary>
@@ -85,7 +85,7 @@ namespace brandui
         /// </summary>
         public void GetEnvValues(string filename)
         {
-            GetPropertyList(new Properties(), filename);
+            GetPropertyList(new iutility.Properties(), filename);
         }
         public string configfilename;
         /// <summary>

@@ -1,0 +1,167 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Xml;
+using brandui;
+using iutility;
+using Xunit;
+
+/// <summary>
+/// Settings read from a file, saved, applied to the CAD host (the stubs/cadhost stand-in) and
+/// applied from the default file. Each test works in its own copy of the install files.
+/// </summary>
+[Collection("Global")]
+public class SettingsTests : IDisposable
+{
+    private readonly string dir = Path.Combine(Path.GetTempPath(), "settings-" + Guid.NewGuid().ToString("N"));
+
+    public SettingsTests()
+    {
+        var bin = Path.GetDirectoryName(new Uri(typeof(SettingsTests).Assembly.CodeBase).LocalPath);
+        Directory.CreateDirectory(dir);
+        foreach (var name in new[] { "properties.config", "B646.xml", "B6466.xml", "ytor.xml", "IxdeRoBRAND.in", "IxdeRoBRANDLine.config" })
+        {
+            File.Copy(Path.Combine(bin, name), Path.Combine(dir, name));
+        }
+        brandui.GblVal.AppPath = dir;
+        brandui.GblVal.ParentModuleName = "acad";
+        iutility.Properties.Load(Path.Combine(dir, "properties.config"));
+    }
+
+    public void Dispose()
+    {
+        Directory.Delete(dir, true);
+    }
+
+    [Fact]
+    public void GetEnvValues_ReadsTheFileAndAppendsTheMissingDefaults()
+    {
+        // An older settings file: no B646/B6466 blocks, no 2875 colours, one value of its own.
+        var doc = Xml("properties.config");
+        var missing = Xml("B646.xml").DocumentElement.ChildNodes.Cast<XmlNode>()
+            .Concat(Xml("B6466.xml").DocumentElement.ChildNodes.Cast<XmlNode>())
+            .Select(n => n.Name).Concat(new[] { "SysCol2875Y1", "SysCol2875Y2", "SysCol2875Y3", "SysCol2875Y4" });
+        foreach (var name in missing)
+        {
+            doc.DocumentElement.RemoveChild(doc.DocumentElement[name]);
+        }
+        Element(doc, "SysNameEI30").SetAttribute("VALUE", "EI30 egen");
+        var file = Path.Combine(dir, "gammal.config");
+        doc.Save(file);
+
+        var env = new GetEnvBL();
+        env.GetEnvValues(file);
+
+        Assert.Equal("EI30 egen", env.data["SysNameEI30"]);
+        Assert.Equal("BR3", env.data["SysNameB6463"]);
+        Assert.Equal("0.5", env.data["WB63"]);
+        Assert.Equal("51", env.data["SysCol2875Y1"]);
+        Assert.Equal(54, env.savedata.Keys.Cast<string>().Count(k => k.StartsWith("Brandklass ")));
+        Assert.Equal(10, env.savedata.Keys.Cast<string>().Count(k => k.StartsWith("Brand B646")));
+        Assert.Equal("EI30 egen", ((DataMap)env.savedata["Brandklass EI30"])["SysNameEI30"]);
+        Assert.Equal("0.5", ((DataMap)env.savedata["Brand B6463"])["WB63"]);
+    }
+
+    [Fact]
+    public void SaveProperties_StartsFromTheTemplate_AppendProperties_KeepsOtherKeys()
+    {
+        var file = Path.Combine(dir, "sparad.config");
+        var first = new DataMap();
+        first["SysNameE15"] = "E15 sparad";
+        SaveBL.SaveProperties(file, first);
+        var second = new DataMap();
+        second["SysNameE30"] = "E30 sparad";
+        SaveBL.AppendProperties(file, second);
+
+        var doc = Xml(file);
+        Assert.Equal("E15 sparad", Element(doc, "SysNameE15").GetAttribute("VALUE"));
+        Assert.Equal("E30 sparad", Element(doc, "SysNameE30").GetAttribute("VALUE"));
+        Assert.Equal("E45", Element(doc, "SysNameE45").GetAttribute("VALUE"));
+    }
+
+    [Theory]
+    [InlineData("acad")]
+    [InlineData("icad")]
+    public void SetEnv_PutsTheValuesInTheHostEnvironment(string host)
+    {
+        brandui.GblVal.ParentModuleName = host;
+        var data = new DataMap();
+        data["SysNameEI60"] = "EI60 " + host;
+        data["B_64600_V"] = "B-64600-V " + host;
+
+        new SetEnvBL().SetEnv(data);
+
+        Assert.Equal("EI60 " + host, HostEnv(host, "SysNameEI60"));
+        // Layer keys are written under both spellings.
+        Assert.Equal("B-64600-V " + host, HostEnv(host, "B_64600_V"));
+        Assert.Equal("B-64600-V " + host, HostEnv(host, "B-64600-V"));
+        Assert.Equal(host, HostEnv(host, "ParentModuleName"));
+    }
+
+    [Fact]
+    public void SetEnviroments_AppliesCpropertiesToTheHost()
+    {
+        var doc = Xml("properties.config");
+        Element(doc, "SysNameREI90").SetAttribute("VALUE", "REI90 standard");
+        doc.Save(Path.Combine(dir, "cproperties.config"));
+
+        SetDefaultSettingsBL.SetEnviroments();
+
+        Assert.Equal("REI90 standard", HostEnv("acad", "SysNameREI90"));
+        Assert.Equal("A-B-A---E--", HostEnv("acad", "BGR-E"));
+        Assert.Equal("BR10", HostEnv("acad", "SysNameB64610"));
+    }
+
+    [Fact]
+    public void SetEnv_SavesCpropertiesOnlyForIcad()
+    {
+        var data = new DataMap();
+        data["SysNameR60"] = "R60 ny";
+
+        new SetEnvBL().SetEnv(data);
+        Assert.Equal("R60", Element(Xml("cproperties.config"), "SysNameR60").GetAttribute("VALUE"));
+
+        brandui.GblVal.ParentModuleName = "icad";
+        new SetEnvBL().SetEnv(data);
+        Assert.Equal("R60 ny", Element(Xml("cproperties.config"), "SysNameR60").GetAttribute("VALUE"));
+    }
+
+    [Fact]
+    public void GetEnvValues_TakesTheLineTypeScaleFromTheHost()
+    {
+        var data = new DataMap();
+        data["BLTSCALEFACTOR"] = "20";
+        data["BRAND_RADIOATTDIAON"] = "true";
+        new SetEnvBL().SetEnv(data);
+
+        var env = new GetEnvBL();
+        env.GetEnvValues(Path.Combine(dir, "properties.config"));
+
+        Assert.Equal("20", env.data["BLTSCALEFACTOR"]);
+        Assert.Equal("20", HostEnv("acad", "BLTSCALEFACTOR"));
+        Assert.Equal("1", env.data["BSCALEFACTOR"]);
+    }
+
+    private static string HostEnv(string host, string name)
+    {
+        var value = new StringBuilder(1000);
+        if (host == "icad")
+            GetEnvBL.sds_getenv(name, value);
+        else
+            GetEnvBL.acedGetEnv15(name, value, new UIntPtr(1000));
+        return value.ToString();
+    }
+
+    private XmlDocument Xml(string file)
+    {
+        var doc = new XmlDocument();
+        doc.Load(Path.Combine(dir, file));
+        return doc;
+    }
+
+    private static XmlElement Element(XmlDocument doc, string env)
+    {
+        return (XmlElement)doc.SelectSingleNode("/configuration/*[@ENV='" + env + "']");
+    }
+}
