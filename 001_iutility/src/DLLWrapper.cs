@@ -21,7 +21,7 @@ namespace iutility
     /// types, data on drawing objects, the support path, and the polyline width and text height
     /// lists kept in IxdeRoBRANDLine.config under GblVal.AppPath.
     /// </summary>
-    public static class DLLWrapper
+    public static partial class DLLWrapper
     {
         /// <summary>
         /// Two imports of the same native acedSetEnv: this one uses the undecorated export name,
