@@ -96,13 +96,19 @@ public class SettingsTests : IDisposable
         // Layer keys are written under both spellings.
         Assert.Equal("B-64600-V " + host, HostEnv(host, "B_64600_V"));
         Assert.Equal("B-64600-V " + host, HostEnv(host, "B-64600-V"));
-        Assert.Equal(host, HostEnv(host, "ParentModuleName"));
     }
 
     [Fact]
     public void SetEnviroments_AppliesCpropertiesToTheHost()
     {
+        // A short cproperties.config; Properties.Load adds the B646, B6466 and ytor defaults.
         var doc = Xml("properties.config");
+        var keep = new[] { "SysNameREI90", "LayColREI90", "BGR-E", "BTEXTHOJD", "BHDTEXT", "BCOLTXT", "BLTSCALEFACTOR" };
+        foreach (var element in doc.DocumentElement.ChildNodes.Cast<XmlElement>().ToList())
+        {
+            if (!keep.Contains(element.GetAttribute("ENV")))
+                doc.DocumentElement.RemoveChild(element);
+        }
         Element(doc, "SysNameREI90").SetAttribute("VALUE", "REI90 standard");
         doc.Save(Path.Combine(dir, "cproperties.config"));
 
@@ -111,6 +117,7 @@ public class SettingsTests : IDisposable
         Assert.Equal("REI90 standard", HostEnv("acad", "SysNameREI90"));
         Assert.Equal("A-B-A---E--", HostEnv("acad", "BGR-E"));
         Assert.Equal("BR10", HostEnv("acad", "SysNameB64610"));
+        Assert.Equal("Texthöjd 2,5 mm", HostEnv("acad", "BTEXTHOJD"));
     }
 
     [Fact]

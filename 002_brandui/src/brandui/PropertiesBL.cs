@@ -20,8 +20,9 @@ namespace brandui
         public DataMap BHdata;
 
         /// <summary>
-        /// Fills data and savedata from the loaded settings. A setting the loaded file did not
-        /// name (its ENV field still null) is left out.
+        /// Fills data and savedata from the loaded settings. Only the settings the loaded file
+        /// holds (with the defaults Properties.Load adds) are taken, not values left in
+        /// Properties by an earlier load.
         /// </summary>
         public void LoadPropertyList()
         {
@@ -58,20 +59,20 @@ namespace brandui
         }
 
         /// <summary>
-        /// Pairs each ENV field of Properties with its VALUE field the way GetEnvBL does: the name
-        /// without "ENV", compared case-insensitively with the name without "VALUE".
+        /// Pairs each ENV setting of the loaded file with its VALUE, naming them as Properties'
+        /// fields name them (the stem plus "ENV" or "VALUE").
         /// </summary>
         private static DataMap Settings(System.Func<string, bool> stem)
         {
             var map = new DataMap();
-            var fields = typeof(Properties).GetFields(BindingFlags.Public | BindingFlags.Static);
-            foreach (var env in fields.Where(f => f.Name.EndsWith("ENV") && stem(f.Name.Substring(0, f.Name.Length - 3))))
+            var fields = typeof(iutility.Properties).GetFields(BindingFlags.Public | BindingFlags.Static);
+            foreach (var env in fields.Where(f => f.Name.EndsWith("ENV")))
             {
-                var key = (string)env.GetValue(null);
-                var value = fields.SingleOrDefault(f => f.Name.ToLower() == env.Name.Replace("ENV", "").ToLower() + "value");
-                if (!string.IsNullOrEmpty(key) && value != null)
+                var name = env.Name.Substring(0, env.Name.Length - 3);
+                var key = iutility.Properties.Get(env.Name);
+                if (stem(name) && key != string.Empty)
                 {
-                    map[key] = value.GetValue(null);
+                    map[key] = iutility.Properties.Get(name + "VALUE");
                 }
             }
             return map;
