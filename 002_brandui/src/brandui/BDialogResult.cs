@@ -3,13 +3,14 @@
 namespace brandui
 {
     /// <summary>
-    /// Retry is pinned to 4, so the value 3 is unused.
+    /// Retry is pinned to 4; OK is 3.
     /// </summary>
     public enum BDialogResult
     {
       Yes,
       No,
       Cancel,
+      OK = 3,
       Retry = 4
     }
 }
