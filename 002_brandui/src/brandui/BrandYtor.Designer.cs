@@ -9,6 +9,7 @@ namespace brandui
     using System.Security.Cryptography;
     using System.Text;
     using System.Windows.Forms;
+    using iutility;
 
     public class BrandYtor : UserControl
     {

@@ -5,6 +5,7 @@ namespace brandui
     using System.Drawing;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
+    using iutility;
     using System.Windows.Forms.Integration;
     using MyNamespace;
     using Microsoft.VisualBasic.CompilerServices;
