@@ -64,7 +64,7 @@ namespace brandui
         private static DataMap Settings(System.Func<string, bool> stem)
         {
             var map = new DataMap();
-            var fields = typeof(Properties).GetFields(BindingFlags.Public | BindingFlags.Static);
+            var fields = typeof(iutility.Properties).GetFields(BindingFlags.Public | BindingFlags.Static);
             foreach (var env in fields.Where(f => f.Name.EndsWith("ENV") && stem(f.Name.Substring(0, f.Name.Length - 3))))
             {
                 var key = (string)env.GetValue(null);
