@@ -1,7 +1,9 @@
 using System;
+using System.Collections;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
@@ -15,6 +17,7 @@ namespace brandui
     /// </summary>
     public static partial class GblVal
     {
+        /// <summary>The add-in's version, shown by the licence dialogs and sent to the licence server.</summary>
         public const string version = "2.18.01";
 
         /// <summary>The HKCU subkey that holds the licence and trial values.</summary>
@@ -53,13 +56,21 @@ namespace brandui
             return EncDec.Decrypt(cipherText, EncDecPassword);
         }
 
-        /// <summary>Writes the object to the file as XML.</summary>
+        /// <summary>
+        /// Writes the object to the file as XML: by XmlSerializer, or for a dictionary, which
+        /// XmlSerializer cannot write, by DataContractSerializer.
+        /// </summary>
         public static void SerialiseObject<T>(T obj, string path)
         {
-            XmlSerializer serializer = new XmlSerializer(typeof(T));
-            using (StreamWriter writer = new StreamWriter(path, false))
+            if (typeof(IDictionary).IsAssignableFrom(typeof(T)))
             {
-                serializer.Serialize(writer, obj);
+                using (FileStream stream = new FileStream(path, FileMode.Create))
+                    new DataContractSerializer(typeof(T)).WriteObject(stream, obj);
+            }
+            else
+            {
+                using (StreamWriter writer = new StreamWriter(path, false))
+                    new XmlSerializer(typeof(T)).Serialize(writer, obj);
             }
         }
 
@@ -69,13 +80,14 @@ namespace brandui
             if (!File.Exists(path)) return null;
             try
             {
-                XmlSerializer serializer = new XmlSerializer(typeof(T));
-                using (StreamReader reader = new StreamReader(path))
+                using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read))
                 {
-                    return (T)serializer.Deserialize(reader);
+                    if (typeof(IDictionary).IsAssignableFrom(typeof(T)))
+                        return (T)new DataContractSerializer(typeof(T)).ReadObject(stream);
+                    return (T)new XmlSerializer(typeof(T)).Deserialize(stream);
                 }
             }
-            catch (InvalidOperationException)
+            catch (Exception ex) when (ex is InvalidOperationException || ex is SerializationException || ex is XmlException || ex is IOException || ex is UnauthorizedAccessException)
             {
                 return null;
             }
@@ -85,7 +97,8 @@ namespace brandui
         /// Days left of the licence period that began on minregdate (encrypted dd-MM-yyyy) and lasts
         /// totaldays. Within the 30 days of extension after the period the count is negative; after
         /// them it is "Expired". "Error" when the clock is earlier than the registration or the last
-        /// use, or there is no registration date. The last use (Use under regPath) is moved to today.
+        /// use, or there is no registration date; otherwise the last use (Use under regPath) is moved
+        /// to today.
         /// </summary>
         public static string dayDifPutPresent(string regPath, int totaldays, string minregdate)
         {
@@ -100,12 +113,12 @@ namespace brandui
             DateTime lastuse = today;
             if (!string.IsNullOrEmpty(resUse) && !DateTime.TryParseExact(Dycrypt(resUse), "dd-MM-yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out lastuse))
                 return "Error";
-            rk.SetValue("Use", Encrypt(strToday));
-            if (IxdeRoReg != null) IxdeRoReg.Use = Encrypt(strToday);
-
             int usedays = (int)today.Subtract(registered).TotalDays;
             if (today < lastuse || usedays < 0)
                 return "Error";
+            rk.SetValue("Use", Encrypt(strToday));
+            if (IxdeRoReg != null) IxdeRoReg.Use = Encrypt(strToday);
+
             if (usedays > totaldays + 30)
                 return "Expired";
             return Convert.ToString(totaldays - usedays);
