@@ -1431,6 +1431,66 @@ namespace iutility
         public static string SAM_SYMBOLER_SYMBOLFARGVALUE;
         public static string SAM_SYMBOLER_STORLEKVALUE;
 
+        /// <summary>
+        /// The rescue plan (Insatsplan) settings and its area colours, BSF 1 to 13 and RTS 1 to 5.
+        /// Like the 2875 colours they have only ENV and VALUE parts; the element name in the
+        /// settings file is the ENV name.
+        /// </summary>
+        public static string SysNameINSTENV;
+        public static string SysNameINSTVALUE;
+        public static string LayNameINSTENV;
+        public static string LayNameINSTVALUE;
+        public static string INST_USIGNENV;
+        public static string INST_USIGNVALUE;
+        public static string INST_ULINENV;
+        public static string INST_ULINVALUE;
+        public static string LayColINSTENV;
+        public static string LayColINSTVALUE;
+        public static string SysColINSTENV;
+        public static string SysColINSTVALUE;
+        public static string LayLTINSTENV;
+        public static string LayLTINSTVALUE;
+        public static string SymbSizeINSTENV;
+        public static string SymbSizeINSTVALUE;
+
+        public static string AreaColorBSF1ENV;
+        public static string AreaColorBSF1VALUE;
+        public static string AreaColorBSF2ENV;
+        public static string AreaColorBSF2VALUE;
+        public static string AreaColorBSF3ENV;
+        public static string AreaColorBSF3VALUE;
+        public static string AreaColorBSF4ENV;
+        public static string AreaColorBSF4VALUE;
+        public static string AreaColorBSF5ENV;
+        public static string AreaColorBSF5VALUE;
+        public static string AreaColorBSF6ENV;
+        public static string AreaColorBSF6VALUE;
+        public static string AreaColorBSF7ENV;
+        public static string AreaColorBSF7VALUE;
+        public static string AreaColorBSF8ENV;
+        public static string AreaColorBSF8VALUE;
+        public static string AreaColorBSF9ENV;
+        public static string AreaColorBSF9VALUE;
+        public static string AreaColorBSF10ENV;
+        public static string AreaColorBSF10VALUE;
+        public static string AreaColorBSF11ENV;
+        public static string AreaColorBSF11VALUE;
+        public static string AreaColorBSF12ENV;
+        public static string AreaColorBSF12VALUE;
+        public static string AreaColorBSF13ENV;
+        public static string AreaColorBSF13VALUE;
+
+        public static string AreaColorRTS1ENV;
+        public static string AreaColorRTS1VALUE;
+        public static string AreaColorRTS2ENV;
+        public static string AreaColorRTS2VALUE;
+        public static string AreaColorRTS3ENV;
+        public static string AreaColorRTS3VALUE;
+        public static string AreaColorRTS4ENV;
+        public static string AreaColorRTS4VALUE;
+        public static string AreaColorRTS5ENV;
+        public static string AreaColorRTS5VALUE;
+
 
         /// <summary>
         /// B646A and the letters C to H have only colour fields. B has both a colour field and a
@@ -1808,6 +1868,7 @@ namespace iutility
         public static string BRAND_B_64681;
         public static string BRAND_B_64685;
         public static string BRAND_B_64687;
+        public static string BRAND_B_64690;
         public static string BRAND_BSD;
         public static string BRAND_16;
 
@@ -1822,6 +1883,7 @@ namespace iutility
         public static string BRAND_B_64681ENV;
         public static string BRAND_B_64685ENV;
         public static string BRAND_B_64687ENV;
+        public static string BRAND_B_64690ENV;
         public static string BRAND_BSDENV;
         public static string BRAND_16ENV;
 
@@ -1834,6 +1896,7 @@ namespace iutility
         public static string BRAND_B_64681VALUE;
         public static string BRAND_B_64685VALUE;
         public static string BRAND_B_64687VALUE;
+        public static string BRAND_B_64690VALUE;
         public static string BRAND_BSDVALUE;
         public static string BRAND_16VALUE;
 

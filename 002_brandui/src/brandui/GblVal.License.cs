@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
@@ -53,9 +54,18 @@ namespace brandui
             return EncDec.Decrypt(cipherText, EncDecPassword);
         }
 
-        /// <summary>Writes the object to the file as XML.</summary>
+        /// <summary>
+        /// Writes the object to the file as XML. A dictionary (the colour lists) goes through the
+        /// data contract serializer, since XmlSerializer takes no dictionaries.
+        /// </summary>
         public static void SerialiseObject<T>(T obj, string path)
         {
+            if (obj is System.Collections.IDictionary)
+            {
+                using (XmlWriter writer = XmlWriter.Create(path))
+                    new DataContractSerializer(typeof(T)).WriteObject(writer, obj);
+                return;
+            }
             XmlSerializer serializer = new XmlSerializer(typeof(T));
             using (StreamWriter writer = new StreamWriter(path, false))
             {
@@ -69,13 +79,18 @@ namespace brandui
             if (!File.Exists(path)) return null;
             try
             {
+                if (typeof(System.Collections.IDictionary).IsAssignableFrom(typeof(T)))
+                {
+                    using (XmlReader reader = XmlReader.Create(path))
+                        return (T)new DataContractSerializer(typeof(T)).ReadObject(reader);
+                }
                 XmlSerializer serializer = new XmlSerializer(typeof(T));
                 using (StreamReader reader = new StreamReader(path))
                 {
                     return (T)serializer.Deserialize(reader);
                 }
             }
-            catch (InvalidOperationException)
+            catch (Exception e) when (e is InvalidOperationException || e is SerializationException || e is XmlException)
             {
                 return null;
             }
