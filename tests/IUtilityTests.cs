@@ -135,20 +135,24 @@ namespace Tests
             var left = DLLWrapper.GetPlineWList();
             Assert.DoesNotContain(left, v => v.Id == added.Id);
             Assert.Contains(left, v => v.ValueMember == "0.75");
+            Assert.Equal(29, left.Count(v => !v.IsCustom));
         }
 
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
-        public void PlineWidthsFallBackToDefaultsWhenFileIsMissingOrBroken(bool broken)
+        public void WidthsAndHeightsFallBackToDefaultsWhenFileIsMissingOrBroken(bool broken)
         {
             File.Delete(LineFile);
             if (broken) File.WriteAllText(LineFile, "<configuration><PlineWidths>");
 
             var list = DLLWrapper.GetPlineWList();
+            DataMap heights = DLLWrapper.GetTexHeightList();
 
             Assert.Equal(29, list.Count);
             Assert.Equal(new[] { "0", "0.1", "100" }, new[] { list[0].ValueMember, list[1].ValueMember, list[28].ValueMember });
+            Assert.Equal(7, DLLWrapper.currentHeightList.Count);
+            Assert.Equal("1.8", heights.GetStrParam("Texthöjd 1,8 mm"));
         }
 
         [Fact]

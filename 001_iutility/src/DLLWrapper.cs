@@ -499,8 +499,7 @@ namespace iutility
 
         /// <summary>
         /// Rewrites PlineWidths without the entry whose Id matches case-insensitively. Entries with
-        /// no Id attribute, such as the built-in widths, are dropped too. The value parameter is
-        /// never used.
+        /// no Id attribute, the built-in widths, stay. The value parameter is never used.
         /// </summary>
         public static bool RemovePlineW(string Id,string value)
         {
@@ -514,7 +513,7 @@ namespace iutility
 
                 foreach (XmlNode node in nodes)
                 {
-                    if (node.Attributes["Id"] != null && node.Attributes["Id"].Value.ToString().ToLower() != Id.ToLower())
+                    if (node.Attributes["Id"] == null || node.Attributes["Id"].Value.ToString().ToLower() != Id.ToLower())
                     {
                             _sb.AppendLine(node.OuterXml);
                     }
@@ -785,13 +784,18 @@ namespace iutility
             }
             catch (Exception )
             {
-                // The fallback only parses the defaults and never adds them, so after an error
-                // both the returned map and currentHeightList hold only the entries read before
-                // the failure, or none at all.
+                // The fallback gives the built-in heights, after any entries read before the
+                // failure.
                 XmlDocument _xmlDoc = new XmlDocument();
                 string _defaultSettings = "<configuration><TextHeights><TextHeight DisplayText=\"Texthöjd 1,8 mm\">1.8</TextHeight><TextHeight DisplayText=\"Texthöjd 2,5 mm\">2.5</TextHeight><TextHeight DisplayText=\"Texthöjd 3,0 mm\">3</TextHeight><TextHeight DisplayText=\"Texthöjd 3,5 mm\">3.5</TextHeight><TextHeight DisplayText=\"Texthöjd 5,0 mm\">5</TextHeight><TextHeight DisplayText=\"Texthöjd 7,0 mm\">7</TextHeight><TextHeight DisplayText=\"Texthöjd 10,0 mm\">10</TextHeight></TextHeights></configuration>";
                 _xmlDoc.LoadXml(_defaultSettings);
                 XmlNodeList nodes = _xmlDoc.GetElementsByTagName("TextHeight");
+                foreach (XmlNode node in nodes)
+                {
+                    string _displaytext = node.Attributes["DisplayText"].Value.ToString();
+                    _data[_displaytext] = node.InnerXml;
+                    currentHeightList.Add(new HeightItem { DisplayMember = _displaytext, ValueMember = node.InnerXml });
+                }
             }
 
             return _data;
