@@ -63,6 +63,8 @@ public class FrmMainTests : IDisposable
         var data = DataConverter.CtlsToDataMap(lager.Controls);
         data.Append(DataConverter.CtlsToDataMap(symbol.Controls));
         data.Append(DataConverter.CtlsToDataMap(brand.groupBox14.Controls));
+        // The Brand panel's group keeps its controls' plain names as keys.
+        Assert.Equal("0.5", data.GetStrParam("BRAND_BSD"));
         // A colour picker's key, as frmMain.CtlsToDataMap gives it.
         data["AreaColorRTS5"] = "33";
         new SetEnvBL().SetEnv(data);
