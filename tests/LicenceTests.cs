@@ -3,6 +3,7 @@ using System.Configuration;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Windows.Forms;
 using brandui;
 using licenseserver;
 using Microsoft.Win32;
@@ -33,6 +34,7 @@ namespace Tests
         {
             GblVal.IxdeRoReg = null;
             GblVal.LocalConfiguration = null;
+            GblVal.SlowSpeedCutOff = null;
             Registry.CurrentUser.DeleteSubKeyTree(regPath, false);
             Directory.Delete(dir, true);
         }
@@ -157,6 +159,35 @@ namespace Tests
 
             RFunct.WriteValue(Registry.CurrentUser, regPath, "AlertDate", DateTime.Now.AddDays(-1).ToString("dd-MMM-yyyy").ToLower());
             Assert.True(secure.Display30DaysAlert());
+        }
+
+        // A new user's registration form, created as RegisterProductStartMenu creates it. Without
+        // network the form first asks whether to register manually; the test answers OK.
+        [Fact]
+        public void Form1Copy_NewUser_OpensOnActivation()
+        {
+            string address = FreeAddress();
+            UseServerAddress(address);
+            GblVal.SlowSpeedCutOff = "10000";
+            using (LicenseServer server = new LicenseServer(address))
+            using (Timer answer = new Timer { Interval = 200 })
+            {
+                server.Start();
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms)
+                        if (open is frmYesNo4) open.DialogResult = DialogResult.OK;
+                };
+                answer.Start();
+                using (SecureApp.Form1Copy f1 = new SecureApp.Form1Copy(new Secure().GetPassword(regPath), regPath))
+                {
+                    f1.Show();
+                    Control activation = f1.Controls.Find("groupBox5", true)[0];
+
+                    Assert.True(activation.Visible);
+                    Assert.Equal("Aktivera licens", activation.Text);
+                }
+            }
         }
     }
 }
