@@ -150,6 +150,21 @@ public class SettingsTests : IDisposable
         Assert.Equal("1", env.data["BSCALEFACTOR"]);
     }
 
+    // The settings dialog's OK refuses an empty value for every key but sysltrei60c.
+    [Fact]
+    public void ShippedSettings_HoldNoValueThatOkRefuses()
+    {
+        var bin = Path.GetDirectoryName(new Uri(typeof(SettingsTests).Assembly.CodeBase).LocalPath);
+        foreach (var name in new[] { "properties.config", "cproperties.config" })
+        {
+            iutility.Properties.Load(Path.Combine(bin, name));
+            var refused = Xml(Path.Combine(bin, name)).DocumentElement.ChildNodes.OfType<XmlElement>()
+                .Where(e => e.GetAttribute("ENV").ToLower().Trim() != "sysltrei60c" && iutility.Properties.Get(e.Name + "VALUE") == string.Empty);
+
+            Assert.Empty(refused.Select(e => e.Name));
+        }
+    }
+
     private static string HostEnv(string host, string name)
     {
         var value = new StringBuilder(1000);
