@@ -183,13 +183,21 @@ namespace brandui
             SetLicenceConfigValue("registereddate", encrypted);
         }
 
-        /// <summary>Sets an existing appSettings value of IxdeRoBRAND.config.</summary>
+        /// <summary>
+        /// Sets an existing appSettings value of IxdeRoBRAND.config. The licence check holds the
+        /// file in RegConfiguration and saves it later, so the value is set there when it is
+        /// loaded; the file is loaded here only when nothing has loaded it.
+        /// </summary>
         private static void SetLicenceConfigValue(string key, string value)
         {
             string configfile = Path.Combine(AppPath, brandfilename + ".config");
-            XmlDocument doc = new XmlDocument();
-            doc.XmlResolver = null;
-            doc.Load(configfile);
+            XmlDocument doc = RegConfiguration;
+            if (doc == null)
+            {
+                doc = new XmlDocument();
+                doc.XmlResolver = null;
+                doc.Load(configfile);
+            }
             XmlNode node = doc.GetElementsByTagName("add").Cast<XmlNode>().Where(n => n.Attributes["key"].Value.ToLower() == key).FirstOrDefault();
             if (node == null) return;
             node.Attributes["value"].Value = value;
