@@ -82,6 +82,51 @@ namespace Tests
         }
 
         [Fact]
+        public void ControlsRoundTripThroughDataTableIntoGroupsAndPanels()
+        {
+            using (Form form = new Form())
+            {
+                TextBox top = new TextBox { Name = "BPROFILE", Text = "Egen" };
+                GroupBox group = new GroupBox { Name = "groupBox1" };
+                RadioButton rdo = new RadioButton { Name = "rdoVisa", Checked = true };
+                group.Controls.Add(rdo);
+                Panel panel = new Panel { Name = "panel1" };
+                TextBox name = new TextBox { Name = "SysName", Text = "BR-E15" };
+                CheckBox chk = new CheckBox { Name = "chkVisa", Checked = true };
+                panel.Controls.AddRange(new Control[] { name, chk });
+                form.Controls.AddRange(new Control[] { top, group, panel });
+
+                var table = DataConverter.CtlsToDataTable(form.Controls);
+                top.Text = name.Text = "";
+                rdo.Checked = chk.Checked = false;
+                DataConverter.DataTableToCtls(table, form.Controls);
+
+                Assert.Equal(new object[] { "Egen", true, "BR-E15", true }, new object[] { top.Text, rdo.Checked, name.Text, chk.Checked });
+            }
+        }
+
+        [Fact]
+        public void LogEntriesAreAppendedWhereverTheCaretIs()
+        {
+            using (Form form = new Form())
+            {
+                RichTextBox log = new RichTextBox();
+                form.Controls.Add(log);
+                object delegates = Activator.CreateInstance(typeof(DataMap).Assembly.GetType("iutility.DelegateClass"));
+                Action<string> add = text => delegates.GetType().GetMethod("AddNewTextToControl").Invoke(delegates, new object[] { log, text });
+
+                add("first");
+                log.Select(0, 3);
+                add("second error");
+
+                string[] lines = log.Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                Assert.Equal(3, lines.Length);
+                Assert.EndsWith(" - first", lines[1]);
+                Assert.EndsWith(" - second error", lines[2]);
+            }
+        }
+
+        [Fact]
         public void ColorNamesAndIndexesAreInverse()
         {
             for (short i = 0; i <= 256; i++)

@@ -134,6 +134,10 @@ namespace iutility
                     return null;
 
                 }
+                finally
+                {
+                    registryKey.Close();
+                }
             }
         }
 
@@ -202,8 +206,8 @@ namespace iutility
                 // throw.
                 if (_textStyleList.Where(s => s.ToLower() == "arial").ToArray().Length == 0)
                 {
-                    // UpgradeOpen is called on the table even when an earlier block has already
-                    // upgraded it.
+                    // UpgradeOpen throws on a table already open for write, so the later blocks
+                    // call it only while the table is open for read.
                     SymbolTextStyleTable.UpgradeOpen();
                     TextStyleTableRecord acTextStyleTableRec = new TextStyleTableRecord();
                     acTextStyleTableRec.Name = "Arial";
@@ -221,7 +225,7 @@ namespace iutility
 
                 if (_textStyleList.Where(s => s.ToLower() == "isocp").ToArray().Length == 0)
                 {
-                    SymbolTextStyleTable.UpgradeOpen();
+                    if (!SymbolTextStyleTable.IsWriteEnabled) SymbolTextStyleTable.UpgradeOpen();
                     TextStyleTableRecord acTextStyleTableRec = new TextStyleTableRecord();
                     acTextStyleTableRec.Name = "Isocp";
                     SymbolTextStyleTable.Add(acTextStyleTableRec);
@@ -233,7 +237,7 @@ namespace iutility
 
                 if (_textStyleList.Where(s => s.ToLower() == "isocp2").ToArray().Length == 0)
                 {
-                    SymbolTextStyleTable.UpgradeOpen();
+                    if (!SymbolTextStyleTable.IsWriteEnabled) SymbolTextStyleTable.UpgradeOpen();
                     TextStyleTableRecord acTextStyleTableRec = new TextStyleTableRecord();
                     acTextStyleTableRec.Name = "Isocp2";
                     SymbolTextStyleTable.Add(acTextStyleTableRec);

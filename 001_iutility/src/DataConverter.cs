@@ -364,8 +364,9 @@ namespace iutility
         public static void DataTableToCtls(DataTable dt, Control.ControlCollection cc)
         {
             // Reads values back from a table made by CtlsToDataTable. It goes one level into group
-            // boxes, but only for radio buttons. A CheckBox or RadioButton with no row gets an
-            // empty string, and bool.Parse throws on that.
+            // boxes, but only for radio buttons, and one level into panels for the controls saved
+            // there. A CheckBox or RadioButton with no row gets an empty string, and bool.Parse
+            // throws on that.
             foreach (Control ctrl in cc)
             {
                 string ctrlid = ctrl.Name;
@@ -418,6 +419,40 @@ namespace iutility
                         {
                             RadioButton rdo1 = (RadioButton)c;
                             rdo1.Checked = bool.Parse(GetValue(dt, ctrlid1));
+                        }
+                    }
+                }
+                else if (ctrl is Panel)
+                {
+                    //ラジオボタンがパネルの中にある場合、このような対応が必要
+                    foreach (Control c in ctrl.Controls)
+                    {
+                        string ctrlid1 = c.Name;
+
+                        if (ctrlid1 == null)
+                        {
+                            continue;
+                        }
+
+                        if (c is TextBox)
+                        {
+                            ((TextBox)c).Text = GetValue(dt, ctrlid1);
+                        }
+                        else if (c is Label && !ctrlid1.StartsWith("lbl"))
+                        {
+                            ((Label)c).Text = GetValue(dt, ctrlid1);
+                        }
+                        else if (c is ComboBox)
+                        {
+                            ((ComboBox)c).Text = GetValue(dt, ctrlid1);
+                        }
+                        else if (c is CheckBox)
+                        {
+                            ((CheckBox)c).Checked = bool.Parse(GetValue(dt, ctrlid1));
+                        }
+                        else if (c is RadioButton)
+                        {
+                            ((RadioButton)c).Checked = bool.Parse(GetValue(dt, ctrlid1));
                         }
                     }
                 }

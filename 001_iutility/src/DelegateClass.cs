@@ -70,6 +70,10 @@ namespace iutility
                 RichTextBox richTextBox = (RichTextBox)Ctrl;
                 string lowerText = DisplayString.ToLower();
 
+                // The caret goes to the end first, so a click or selection in the box cannot move
+                // or replace what is logged.
+                richTextBox.Select(richTextBox.TextLength, 0);
+
                 // The check is on substrings without case, so any message containing "not", for
                 // example "note", is shown in red.
                 if (lowerText.Contains("error")
@@ -90,8 +94,8 @@ namespace iutility
                 }
 
                 // Each entry starts on a new line with a time stamp in the current culture, for
-                // example "05-Mar-2024 02:07:09 PM - text". Replacing the selection at the caret
-                // adds the text in the color set just above.
+                // example "05-Mar-2024 02:07:09 PM - text". Replacing the empty selection at the
+                // end adds the text in the color set just above.
                 richTextBox.SelectedText = Environment.NewLine + DateTime.Now.ToString("dd-MMM-yyyy hh:mm:ss tt") + " - " + DisplayString;
                 richTextBox.ScrollToCaret();
                 richTextBox.Refresh();

@@ -165,9 +165,12 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public ObjectId ObjectId { get; internal set; }
         public ObjectId ExtensionDictionary { get; private set; }
 
-        /// <summary>Opens the object for write until its transaction ends.</summary>
+        public bool IsWriteEnabled { get { return WriteOpen; } }
+
+        /// <summary>Opens the object for write until its transaction ends; fails if it already is.</summary>
         public void UpgradeOpen()
         {
+            if (WriteOpen) throw new InvalidOperationException("eWasOpenForWrite");
             WriteOpen = true;
             if (Database != null && Database.TransactionManager.Open.Count > 0) Database.TransactionManager.Open.Peek().Opened(this);
         }
