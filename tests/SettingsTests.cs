@@ -1,7 +1,10 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Xml;
 using brandui;
 using iutility;
@@ -148,6 +151,47 @@ public class SettingsTests : IDisposable
         Assert.Equal("20", env.data["BLTSCALEFACTOR"]);
         Assert.Equal("20", HostEnv("acad", "BLTSCALEFACTOR"));
         Assert.Equal("1", env.data["BSCALEFACTOR"]);
+    }
+
+    // A settings file that is not there yet, and no file at all: the dialog's start reads the host.
+    [Fact]
+    public void GetEnvValues_WithoutAFile_LeavesTheFieldsEmptyOrReadsTheHost()
+    {
+        var missing = new GetEnvBL();
+        missing.GetEnvValues(Path.Combine(dir, "ny.config"));
+        Assert.Equal("", missing.data["SysNameR60"]);
+        Assert.Equal(54, missing.savedata.Keys.Cast<string>().Count(k => k.StartsWith("Brandklass ")));
+
+        var data = new DataMap();
+        data["SysNameR60"] = "R60 i värden";
+        new SetEnvBL().SetEnv(data);
+        var host = new GetEnvBL();
+        host.GetEnvValues();
+        Assert.Equal("R60 i värden", host.data["SysNameR60"]);
+    }
+
+    [Fact]
+    public void SetEnv_SetsTheTextSizeUnderADecimalComma()
+    {
+        var culture = Thread.CurrentThread.CurrentCulture;
+        Thread.CurrentThread.CurrentCulture = new CultureInfo("sv-SE");
+        try
+        {
+            var data = new DataMap();
+            data["BLTSCALEFACTOR"] = "20";
+            data["BRAND_RADIOATTDIAON"] = "true";
+            data["BTEXTHOJD"] = "Texthöjd 1,8 mm";
+            new SetEnvBL().SetEnv(data);
+        }
+        finally
+        {
+            Thread.CurrentThread.CurrentCulture = culture;
+        }
+
+        var size = new StringBuilder(1000);
+        typeof(GetEnvBL).GetMethod("acedGetVarx64", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { "TEXTSIZE", size });
+        Assert.Equal("36", size.ToString());
+        Assert.Equal("1.8", HostEnv("acad", "BHDTEXT"));
     }
 
     // The settings dialog's OK refuses an empty value for every key but sysltrei60c.

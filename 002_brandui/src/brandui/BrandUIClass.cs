@@ -212,8 +212,8 @@ namespace brandui
             XmlNodeList settingNodes = settings.GetElementsByTagName("VARIABLE");
             foreach (XmlNode node in settingNodes)
             {
-                string key = node.Attributes["NAME"].InnerXml;
-                string value = node.Attributes["VALUE"].InnerXml;
+                string key = node.Attributes["NAME"].Value;
+                string value = node.Attributes["VALUE"].Value;
 
                 if (GblVal.ParentModuleName.ToLower() == "icad")
                 {
@@ -2150,6 +2150,7 @@ namespace brandui
             }
             finally
             {
+                GblVal.SliderCompleted = true;
                 Application.ThreadException -= new System.Threading.ThreadExceptionEventHandler(ThreadExceptionHandler);
                 AppDomain.CurrentDomain.UnhandledException -= new UnhandledExceptionEventHandler(DomainExceptionHandler);
             }

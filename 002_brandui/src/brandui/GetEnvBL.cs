@@ -87,7 +87,7 @@ namespace brandui
         {
             GetPropertyList(new iutility.Properties(), filename);
         }
-        public string configfilename;
+        public string configfilename = string.Empty;
         /// <summary>
         /// Fields come in pairs on the Properties type. A public static field ending in "ENV" holds
         /// a setting name, and its partner ending in "Value" receives the value read. For example,
@@ -204,8 +204,8 @@ namespace brandui
             }
             // Load replaces the whole in-memory document. Any entries appended in the block above
             // are rebuilt from the file here, and all values read below come from this second
-            // pass. An empty name skips it, so the per-field loop then leaves every value empty.
-            if (configfilename != string.Empty)
+            // pass. A missing file skips it, so the per-field loop then leaves every value empty.
+            if (isFileExist && configfilename != string.Empty)
             {
                 xmlDocument.Load(configfilename);
                 XmlNodeList xmlnodes;
@@ -312,7 +312,7 @@ namespace brandui
                 var val2 = new StringBuilder(1000);
                 try
                 {
-                    if (configfilename != string.Empty)
+                    if (isFileExist && configfilename != string.Empty)
                     {
                         var configuration = xmlDocument.GetElementsByTagName("configuration")[0];
                         // SingleOrDefault throws when two children carry the same ENV value. It
@@ -475,7 +475,7 @@ namespace brandui
 
         /// <summary>
         /// Reads cproperties.config from the application folder. configfilename is not assigned
-        /// here, so it holds whatever an earlier call with a file name left there.
+        /// here, so it holds whatever an earlier call with a file name left there, or is empty.
         /// </summary>
         private void GetPropertyList(object to)
         {

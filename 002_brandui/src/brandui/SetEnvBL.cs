@@ -564,7 +564,7 @@ namespace brandui
 				
                 double LTSValue = GblVal.ConvertToDouble(LTSValueString);
 				
-                textHieght = LTSValue * Convert.ToDouble(iutility.Properties.BHDTEXTVALUE);
+                textHieght = LTSValue * GblVal.ConvertToDouble(iutility.Properties.BHDTEXTVALUE);
 				
                 if (DLLWrapper.GetRegisterkey().ToLower().Contains("r21") ||
                     DLLWrapper.GetRegisterkey().ToLower().Contains("r22") ||

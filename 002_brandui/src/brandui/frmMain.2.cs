@@ -466,11 +466,11 @@ namespace brandui
             data["BPROFILE"] = profilename;
             SetEnvBL setenv = new SetEnvBL();
 
-            // A value like "0.1234567" has 7 decimals and is rejected. Note that this branch does
-            // not reset the cursor to Arrow.
+            // A value like "0.1234567" has 7 decimals and is rejected.
             if (this.BLTSCALEFACTOR.Text != string.Empty && this.BLTSCALEFACTOR.Text.Contains(".") && this.BLTSCALEFACTOR.Text.Split('.')[1].Length > 6)
             {
                 MessageBox.Show("LineTypeScale decimal place is maximum 6");
+                this.Cursor = Cursors.Arrow;
             }
             else
             //All blank fileds check
@@ -855,12 +855,12 @@ namespace brandui
                     string ctlnamepersys = (((Control)ctl)).Name;
                     foreach (string labelname in labelnames)
                     {
-                        // sysname and the value of ctlnamepersys set here are not read later. The
-                        // StartsWith test picks the first label whose suffix follows the control
-                        // name. For example, "SysNameEI…" matches the "E" label first.
+                        // The value of ctlnamepersys set here is not read later. The label matches
+                        // when its suffix follows the control name and a duration digit follows the
+                        // suffix, so "SysNameEI30" matches the "EI" label and not the "E" label.
                         string sysname = labelname.Split(' ').Last();
                         ctlnamepersys = ((Control)ctl).Name + labelname.Split(' ').Last();
-                        if (variablename.StartsWith(((Control)ctl).Name + sysname))
+                        if (variablename.StartsWith(((Control)ctl).Name + sysname) && char.IsDigit(variablename.Substring((((Control)ctl).Name + sysname).Length).FirstOrDefault()))
                         {
                             int tabpageindex = -1;
                             // Variables ending in "R" take the digit before the R as the tab
@@ -885,7 +885,7 @@ namespace brandui
                             string[] stringlist = arr.Where(s => variablename.StartsWith(s)).ToArray();
 
                             found = false;
-                            if (labelname.Contains(labelnames[0]) && stringlist.Length > 0 && variablename.StartsWith(((Control)ctl).Name + "E"))
+                            if (labelname == labelnames[0] && stringlist.Length > 0 && variablename.StartsWith(((Control)ctl).Name + "E"))
                             {
                                 found = true;
                                 // The class button handlers save the current page, reset
@@ -893,27 +893,27 @@ namespace brandui
                                 // page must be selected after this call.
                                 btnBrandklassE_Click(null, null);
                             }
-                            else if (labelname.Contains(labelnames[1]) && stringlist.Length > 0 && variablename.StartsWith(((Control)ctl).Name + "EI"))
+                            else if (labelname == labelnames[1] && stringlist.Length > 0 && variablename.StartsWith(((Control)ctl).Name + "EI"))
                             {
                                 found = true;
                                 btnBrandklassEI_Click(null, null);
                             }
-                            else if (labelname.Contains(labelnames[2]) && stringlist.Length > 0 && variablename.StartsWith(((Control)ctl).Name + "EW"))
+                            else if (labelname == labelnames[2] && stringlist.Length > 0 && variablename.StartsWith(((Control)ctl).Name + "EW"))
                             {
                                 found = true;
                                 btnBrandklassEW_Click(null, null);
                             }
-                            else if (labelname.Contains(labelnames[3]) && stringlist.Length > 0 && variablename.StartsWith(((Control)ctl).Name + "R"))
+                            else if (labelname == labelnames[3] && stringlist.Length > 0 && variablename.StartsWith(((Control)ctl).Name + "R"))
                             {
                                 found = true;
                                 btnBrandklassR_Click(null, null);
                             }
-                            else if (labelname.Contains(labelnames[4]) && stringlist.Length > 0 && variablename.StartsWith(((Control)ctl).Name + "RE"))
+                            else if (labelname == labelnames[4] && stringlist.Length > 0 && variablename.StartsWith(((Control)ctl).Name + "RE"))
                             {
                                 found = true;
                                 btnBrandklassRE_Click(null, null);
                             }
-                            else if (labelname.Contains(labelnames[5]) && stringlist.Length > 0 && variablename.StartsWith(((Control)ctl).Name + "REI"))
+                            else if (labelname == labelnames[5] && stringlist.Length > 0 && variablename.StartsWith(((Control)ctl).Name + "REI"))
                             {
                                 found = true;
                                 btnBrandklassREI_Click(null, null);

@@ -345,8 +345,8 @@ namespace brandui
 
         private void SaveValuesBR(int index)
         {
-            if (tabControl2.SelectedIndex == 0) return;
-            if (tabControl2.SelectedIndex == 11) return;
+            if (index == 0) return;
+            if (index == 11) return;
 
             string tabname = "Brand B646";
             // Page state is keyed by "Brand B646" followed by the sub-tab caption, so two sub-tabs
@@ -646,6 +646,10 @@ namespace brandui
                                 data[colorName] = value.Replace("Color ", string.Empty);
                             }
                         };
+
+                        if (GblVal.ViewModels == null) {
+                            GblVal.ViewModels = new System.Collections.Generic.Dictionary<string, AcadColors>();
+                        }
 
                         GblVal.ViewModels[name] = cvm.MyAcadColors;
                     } catch (Exception ex) {

@@ -420,12 +420,11 @@ namespace brandui
                                     break;
                                 }
                             }
-                            var dispname = "Texthöjd " + frmht.txtLTSCALE.Text.Replace(".", ",") + " mm";
+                            var dispname = frmht.txtDisplayName.Text;
                             if (!exist)
                             {
-                                // Stores under the user's own name, but the combo then selects the
-                                // generated "Texthöjd … mm" name, which matches only if the user
-                                // typed that exact form.
+                                // Stores under the user's own name, and the combo then selects
+                                // that name.
                                 iutility.DLLWrapper.AddTextHeight(frmht.txtDisplayName.Text, frmht.txtLTSCALE.Text);
                                 textHeightList = iutility.DLLWrapper.GetTexHeightList();
                                 List<HeightItem> itemschanged = new List<HeightItem>();
