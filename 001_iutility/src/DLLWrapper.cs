@@ -38,17 +38,17 @@ namespace iutility
 
 
 
-        public static void ZWSetTextStyle(string p, StringBuilder sb)
+        public static void ZWSetTextStyle(string name, StringBuilder sb)
         {
             
         }
 
-        public static void ZWGetVar(string p, StringBuilder sb)
+        public static void ZWGetVar(string name, StringBuilder sb)
         {
             
         }
 
-        public static void ZWSetVar(string p, double p_2)
+        public static void ZWSetVar(string name, double value)
         {
             
         }
@@ -69,8 +69,7 @@ namespace iutility
         {
 
             string SubKey = "Software\\ZWSOFT\\ZWCAD\\2015\\en-US\\Settings\\UserConfig\\Config";
-            string value = ReadValue(Microsoft.Win32.Registry.CurrentUser, SubKey,variable);
-            return value;
+            return ReadValue(Microsoft.Win32.Registry.CurrentUser, SubKey,variable);
         }
 
         public static string acad_getenv(string variable)
@@ -78,8 +77,7 @@ namespace iutility
             // The profile root comes from the first line of IxdeRoBRAND.in, so that file must
             // exist under GblVal.AppPath or StreamReader throws here.
             string SubKey = GetRegisterkey() + "\\FixedProfile\\General";
-            string value = ReadValue(Microsoft.Win32.Registry.CurrentUser, SubKey, variable);
-            return value;
+            return ReadValue(Microsoft.Win32.Registry.CurrentUser, SubKey, variable);
         }
 
         public static string GetRegisterkey()
@@ -95,8 +93,7 @@ namespace iutility
                         // path, so a line like "a$b$Software\X" yields "Software\X". Only the
                         // first line is ever used: it returns or fails, and a line with fewer than
                         // two '$' shows an error and yields an empty string.
-                        string s = line.Trim().Split(new char[] { '$' })[2];
-                        return s;
+                        return line.Trim().Split(new char[] { '$' })[2];
                     }
                     catch (Exception ex)
                     {
@@ -253,20 +250,20 @@ namespace iutility
             return _textStyleList;
         }
 
-        public static string GetEnvironment(string v)
+        public static string GetEnvironment(string variable)
         {
-            return acad_getenv(v);
+            return acad_getenv(variable);
         }
 
-        public static void SetEnvironment(String v1, String v2)
+        public static void SetEnvironment(string variable, string value)
         {
             if (GblVal.Is64BitOperatingSystem)
             {
-                acedSetEnv64(v1, v2);
+                acedSetEnv64(variable, value);
             }
             else
             {
-                acedSetEnv32(v1, v2);
+                acedSetEnv32(variable, value);
             }
         }
 
@@ -311,22 +308,22 @@ namespace iutility
                     }
                     if (xrec != null)
                     {
-                        // i is never incremented, so every value is written with group code 1; the
-                        // xrecord keeps the values in key order but not the keys themselves.
-                        short i = 1;
-                        short[] Xvalcodes = new short[0];
-                        object[] valuesCodes = new object[0];
+                        // Every value is written with group code 1; the xrecord keeps the values in
+                        // key order but not the keys themselves.
+                        short groupCode = 1;
+                        short[] dataTypes = new short[0];
+                        object[] dataValues = new object[0];
                         foreach (string st in data.GetKeys())
                         {
                             // The arrays grow by one per key, so n keys cost n reallocations; both
                             // arrays always stay the same length, as SetXRecordData expects.
-                            Array.Resize(ref Xvalcodes, Xvalcodes.Length + 1);
-                            Array.Resize(ref valuesCodes, valuesCodes.Length + 1);
+                            Array.Resize(ref dataTypes, dataTypes.Length + 1);
+                            Array.Resize(ref dataValues, dataValues.Length + 1);
 
-                            Xvalcodes.SetValue(i, Xvalcodes.Length - 1);
-                            valuesCodes.SetValue(data.GetStrParam(st), valuesCodes.Length - 1);
+                            dataTypes.SetValue(groupCode, dataTypes.Length - 1);
+                            dataValues.SetValue(data.GetStrParam(st), dataValues.Length - 1);
                         }
-                        xrec.SetXRecordData(Xvalcodes, valuesCodes);
+                        xrec.SetXRecordData(dataTypes, dataValues);
                     }
                 }
             }
@@ -480,25 +477,24 @@ namespace iutility
             return true;
         }
 
-        public static void ads_SetTextStyle2017(string v, StringBuilder sb)
+        public static void ads_SetTextStyle2017(string name, StringBuilder sb)
         {
-            Application.SetSystemVariable(v, sb.ToString());
+            Application.SetSystemVariable(name, sb.ToString());
 
         }
 
-        public static void acedSetVar2017(string v1, double v2)
+        public static void acedSetVar2017(string name, double value)
         {
-            Application.SetSystemVariable(v1, v2);
+            Application.SetSystemVariable(name, value);
         }
 
         /// <summary>
         /// Appends to sb rather than replacing its contents, so the caller must pass an empty
         /// builder; a missing variable makes GetSystemVariable fail before anything is appended.
         /// </summary>
-        public static void acedGetVar2017(string v, StringBuilder sb)
+        public static void acedGetVar2017(string name, StringBuilder sb)
         {
-            object GetSystemVariableRet = Application.GetSystemVariable(v);
-            sb.Append(GetSystemVariableRet.ToString());
+            sb.Append(Application.GetSystemVariable(name).ToString());
         }
 
         /// <summary>
@@ -517,20 +513,20 @@ namespace iutility
 
                 foreach (XmlNode node in nodes)
                 {
-                    if (node.Attributes["Id"] == null || node.Attributes["Id"].Value.ToString().ToLower() != Id.ToLower())
+                    if (node.Attributes["Id"] == null || node.Attributes["Id"].Value.ToLower() != Id.ToLower())
                     {
                             _sb.AppendLine(node.OuterXml);
                     }
                 }
 
                 // The file is loaded a second time to get a fresh PlineWidths node whose children
-                // are replaced wholesale; this requires that element to exist, otherwise nodess[0]
+                // are replaced wholesale; this requires that element to exist, otherwise listNodes[0]
                 // throws and false is returned.
                 XmlDocument _xmlSave = new XmlDocument();
                 _xmlSave.XmlResolver = null;
                 _xmlSave.Load(GblVal.AppPath + "\\IxdeRoBRANDLine.config");
-                XmlNodeList nodess = _xmlSave.GetElementsByTagName("PlineWidths");
-                nodess[0].InnerXml = _sb.ToString();
+                XmlNodeList listNodes = _xmlSave.GetElementsByTagName("PlineWidths");
+                listNodes[0].InnerXml = _sb.ToString();
                 _xmlSave.Save(GblVal.AppPath + "\\IxdeRoBRANDLine.config");
 
                 return true; 
@@ -558,7 +554,7 @@ namespace iutility
 
                 foreach (XmlNode node in nodes)
                 {
-                    if (node.Attributes["Id"] != null && node.Attributes["Id"].Value.ToString().ToLower() == Id.ToLower())
+                    if (node.Attributes["Id"] != null && node.Attributes["Id"].Value.ToLower() == Id.ToLower())
                     {
                         node.InnerXml = newvalue;
                     }
@@ -568,8 +564,8 @@ namespace iutility
                 XmlDocument _xmlSave = new XmlDocument();
                 _xmlSave.XmlResolver = null;
                 _xmlSave.Load(GblVal.AppPath + "\\IxdeRoBRANDLine.config");
-                XmlNodeList nodess = _xmlSave.GetElementsByTagName("PlineWidths");
-                nodess[0].InnerXml = _sb.ToString();
+                XmlNodeList listNodes = _xmlSave.GetElementsByTagName("PlineWidths");
+                listNodes[0].InnerXml = _sb.ToString();
                 _xmlSave.Save(GblVal.AppPath + "\\IxdeRoBRANDLine.config");
                 
                 return true;
@@ -625,10 +621,10 @@ namespace iutility
                     _item.ValueMember = node.InnerXml;
                     // A node without isCustom throws here, and that sends the whole list to the
                     // defaults, dropping entries that were already read.
-                    _item.IsCustom = node.Attributes["isCustom"].Value.ToString().ToLower() == "true";
+                    _item.IsCustom = node.Attributes["isCustom"].Value.ToLower() == "true";
                     if (node.Attributes["Id"] != null)
                     {
-                        _item.Id = node.Attributes["Id"].Value.ToString().ToLower();
+                        _item.Id = node.Attributes["Id"].Value.ToLower();
                     }
                     currentPlineWList.Add(_item);
                 }
@@ -644,10 +640,10 @@ namespace iutility
                     PlineWItem _item = new PlineWItem();
                     _item.DisplayMember = node.InnerXml;
                     _item.ValueMember = node.InnerXml;
-                    _item.IsCustom = node.Attributes["isCustom"].Value.ToString().ToLower() == "true";
+                    _item.IsCustom = node.Attributes["isCustom"].Value.ToLower() == "true";
                     if (node.Attributes["Id"] != null)
                     {
-                        _item.Id = node.Attributes["Id"].Value.ToString().ToLower();
+                        _item.Id = node.Attributes["Id"].Value.ToLower();
                     }
                     currentPlineWList.Add(_item);
                 }
@@ -671,7 +667,7 @@ namespace iutility
 
                 foreach (XmlNode node in nodes)
                 {
-                    string _displaytext = node.Attributes["DisplayText"].Value.ToString();
+                    string _displaytext = node.Attributes["DisplayText"].Value;
                     if (displaytext.ToLower() != _displaytext.ToLower())
                     {
                         _sb.AppendLine(node.OuterXml);
@@ -681,8 +677,8 @@ namespace iutility
                 XmlDocument _xmlSave = new XmlDocument();
                 _xmlSave.XmlResolver = null;
                 _xmlSave.Load(GblVal.AppPath + "\\IxdeRoBRANDLine.config");
-                XmlNodeList nodess = _xmlSave.GetElementsByTagName("TextHeights");
-                nodess[0].InnerXml = _sb.ToString();
+                XmlNodeList listNodes = _xmlSave.GetElementsByTagName("TextHeights");
+                listNodes[0].InnerXml = _sb.ToString();
                 _xmlSave.Save(GblVal.AppPath + "\\IxdeRoBRANDLine.config");
 
                 return true; 
@@ -705,7 +701,7 @@ namespace iutility
                 
                 foreach (XmlNode node in nodes)
                 {
-                    string _displaytext = node.Attributes["DisplayText"].Value.ToString();
+                    string _displaytext = node.Attributes["DisplayText"].Value;
                     if (displaytext.ToLower() == _displaytext.ToLower())
                     {
                         node.InnerXml = value;
@@ -721,8 +717,8 @@ namespace iutility
                 XmlDocument _xmlSave = new XmlDocument();
                 _xmlSave.XmlResolver = null;
                 _xmlSave.Load(GblVal.AppPath + "\\IxdeRoBRANDLine.config");
-                XmlNodeList nodess = _xmlSave.GetElementsByTagName("TextHeights");
-                nodess[0].InnerXml = _sb.ToString();
+                XmlNodeList listNodes = _xmlSave.GetElementsByTagName("TextHeights");
+                listNodes[0].InnerXml = _sb.ToString();
                 _xmlSave.Save(GblVal.AppPath + "\\IxdeRoBRANDLine.config");
 
                 return true;
@@ -777,12 +773,12 @@ namespace iutility
                 XmlNodeList nodes = _xmlDoc.GetElementsByTagName("TextHeight");
                 foreach (XmlNode node in nodes)
                 {
-                    string _displaytext = node.Attributes["DisplayText"].Value.ToString();
+                    string _displaytext = node.Attributes["DisplayText"].Value;
                     _data[_displaytext] = node.InnerXml;
                     HeightItem _item = new HeightItem();
                     _item.DisplayMember = _displaytext;
                     _item.ValueMember = _data.GetStrParam(_displaytext);
-                    _item.IsCustom = node.Attributes["isCustom"].Value.ToString().ToLower() == "true";
+                    _item.IsCustom = node.Attributes["isCustom"].Value.ToLower() == "true";
                     currentHeightList.Add(_item);
                 }
             }
@@ -796,7 +792,7 @@ namespace iutility
                 XmlNodeList nodes = _xmlDoc.GetElementsByTagName("TextHeight");
                 foreach (XmlNode node in nodes)
                 {
-                    string _displaytext = node.Attributes["DisplayText"].Value.ToString();
+                    string _displaytext = node.Attributes["DisplayText"].Value;
                     _data[_displaytext] = node.InnerXml;
                     currentHeightList.Add(new HeightItem { DisplayMember = _displaytext, ValueMember = node.InnerXml });
                 }

@@ -118,9 +118,7 @@ namespace iutility
                 // The control is registered only if a value was written under its key. Because of
                 // that, labels other than BLAYSTANDARD and unhandled control types are never
                 // registered. When two controls share a key, the last one wins.
-                var k = dataMap.Keys.Contains(ctrlid);
-
-                if(k)
+                if (dataMap.Keys.Contains(ctrlid))
                 {
                     if(GblVal.ControlsCollection == null)
                     {
@@ -243,11 +241,11 @@ namespace iutility
                             // Tabort". When the value is already in the list, the combo keeps
                             // whatever data source it had before.
                             List<HeightItem> sortedMembers = new List<HeightItem>();
-                            List<HeightItem> sortedMembers1 = DLLWrapper.currentHeightList.Where(v => v.IsCustom == false).ToList();
-                            List<HeightItem> sortedMembers2 = 
+                            List<HeightItem> standardMembers = DLLWrapper.currentHeightList.Where(v => v.IsCustom == false).ToList();
+                            List<HeightItem> customMembers = 
                                 DLLWrapper.currentHeightList.Where(v => v.IsCustom == true).OrderBy(v => GblVal.ConvertToDoubleQ(v.ValueMember)).ToList();
-                            sortedMembers.AddRange(sortedMembers1);
-                            sortedMembers.AddRange(sortedMembers2);
+                            sortedMembers.AddRange(standardMembers);
+                            sortedMembers.AddRange(customMembers);
                             sortedMembers.Add(new HeightItem() { DisplayMember = "?", ValueMember = "?" });
                             sortedMembers.Add(new HeightItem() { DisplayMember = "Redigera / Tabort", ValueMember = "10" });
 
@@ -270,13 +268,13 @@ namespace iutility
 
                         List<PlineWItem> sortedMembers = new List<PlineWItem>();
 
-                        List<PlineWItem> sortedMembers1 = DLLWrapper.currentPlineWList.Where(v => v.IsCustom == false).ToList();
+                        List<PlineWItem> standardMembers = DLLWrapper.currentPlineWList.Where(v => v.IsCustom == false).ToList();
 
-                        List<PlineWItem> sortedMembers2 =
+                        List<PlineWItem> customMembers =
                             DLLWrapper.currentPlineWList.Where(v => v.IsCustom == true).OrderBy(v => GblVal.ConvertToDoubleQ(v.ValueMember)).ToList();
 
-                        sortedMembers.AddRange(sortedMembers1);
-                        sortedMembers.AddRange(sortedMembers2);
+                        sortedMembers.AddRange(standardMembers);
+                        sortedMembers.AddRange(customMembers);
 
                         sortedMembers.Add(new PlineWItem() { DisplayMember = "?", ValueMember = "100" });
                         sortedMembers.Add(new PlineWItem() { DisplayMember = "Redigera / Tabort", ValueMember = "100" });
@@ -292,13 +290,13 @@ namespace iutility
 
                             sortedMembers = new List<PlineWItem>();
 
-                            sortedMembers1 = DLLWrapper.currentPlineWList.Where(v => v.IsCustom == false).ToList();
+                            standardMembers = DLLWrapper.currentPlineWList.Where(v => v.IsCustom == false).ToList();
 
-                            sortedMembers2 =
+                            customMembers =
                                 DLLWrapper.currentPlineWList.Where(v => v.IsCustom == true).OrderBy(v => GblVal.ConvertToDoubleQ(v.ValueMember)).ToList();
 
-                            sortedMembers.AddRange(sortedMembers1);
-                            sortedMembers.AddRange(sortedMembers2);
+                            sortedMembers.AddRange(standardMembers);
+                            sortedMembers.AddRange(customMembers);
 
                             sortedMembers.Add(new PlineWItem() { DisplayMember = "?", ValueMember = "100" });
                             sortedMembers.Add(new PlineWItem() { DisplayMember = "Redigera / Tabort", ValueMember = "100" });
@@ -336,9 +334,7 @@ namespace iutility
                 }
 
 
-                var k = dm.Keys.Contains(ctrlid);
-
-                if (k)
+                if (dm.Keys.Contains(ctrlid))
                 {
                     if (GblVal.ControlsCollection == null)
                     {
@@ -514,7 +510,7 @@ namespace iutility
                 else if (ctrl is ComboBox)
                 {
                     ComboBox cb = (ComboBox)ctrl;
-                    SetValue(dr, ctrl.Name, cb.Text.ToString(), "ComboBox");
+                    SetValue(dr, ctrl.Name, cb.Text, "ComboBox");
 
                 }
                 else if (ctrl is CheckBox)
@@ -581,7 +577,7 @@ namespace iutility
                         else if (c is ComboBox)
                         {
                             ComboBox cb = (ComboBox)c;
-                            SetValue(dr1, c.Name, cb.Text.ToString(), "ComboBox");
+                            SetValue(dr1, c.Name, cb.Text, "ComboBox");
 
                         }
                         else if (c is CheckBox)

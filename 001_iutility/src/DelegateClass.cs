@@ -11,10 +11,10 @@ namespace iutility
     /// </summary>
     class DelegateClass
     {
-        private delegate void AddTextDelegate(Control ctrl, string displaystringFtpStatus);
-        private delegate void EnableCtrlAndTextDelegate(Control ctrl, bool EnableButton, string displaystringFtpStatus);
-        private delegate void EnableCtrlDelegate(Control ctrl, bool EnableButton);
-        private delegate void VisibleCtrlDelegate(Control ctrl, bool EnableButton, string displayStr);
+        private delegate void AddTextDelegate(Control ctrl, string displayString);
+        private delegate void EnableCtrlAndTextDelegate(Control ctrl, bool enableOrNot, string displayString);
+        private delegate void EnableCtrlDelegate(Control ctrl, bool enableOrNot);
+        private delegate void VisibleCtrlDelegate(Control ctrl, bool visibleOrNot, string displayString);
 
         public void AddNewTextToControl(Control Ctrl, string DisplayString)
         {

@@ -145,9 +145,8 @@ namespace iutility
         }
 
         /// <summary>
-        /// Keys join element names with "_" and append attribute names with no separator, so
-        /// &lt;configuration&gt;&lt;A ENV="x"/&gt;&lt;/configuration&gt; yields key "A_ENV"? No:
-        /// the root is the starting node, so child A gets key "A" and its attribute gives "AENV".
+        /// Keys join the element names below the root with "_" and append attribute names with no
+        /// separator, so &lt;configuration&gt;&lt;A ENV="x"/&gt;&lt;/configuration&gt; gives the key "AENV".
         /// </summary>
         private void LoadToDataMap(XmlNode n, string sParent){
             XmlAttributeCollection attrs = n.Attributes;
