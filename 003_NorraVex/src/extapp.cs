@@ -56,19 +56,19 @@ namespace NorraVex
 
             dynamic objMenu = icad_app.GetType().InvokeMember("MenuBar", BindingFlags.GetProperty, null, icad_app, null);
 
-            // mnindex counts menu bar items from zero. mnless stays -1 if no item's tag contains
-            // "mnwindow".
+            // mnindex counts menu bar items from zero. windowMenuIndex stays -1 if no item's tag
+            // contains "mnwindow".
             int mnindex = -1;
-            int mnless = -1;
+            int windowMenuIndex = -1;
 
             foreach (var item in objMenu)
             {
                 mnindex = mnindex + 1;
-                // With the Window menu at position 4, mnless becomes 4, and the add-on menu is
-                // inserted at 4, just ahead of it.
+                // With the Window menu at position 4, windowMenuIndex becomes 4, and the add-on menu
+                // is inserted at 4, just ahead of it.
                 if (item.TagString.ToString().ToLower().Contains("mnwindow"))
                 {
-                    mnless = mnindex;
+                    windowMenuIndex = mnindex;
                     break;
                 }
 
@@ -89,7 +89,7 @@ namespace NorraVex
                             BindingFlags.InvokeMethod,
                             null,
                             itemmenu,
-                            new object[] { mnless });
+                            new object[] { windowMenuIndex });
 
                         break;
                     }
@@ -146,11 +146,9 @@ namespace NorraVex
                 return null;
 
 
-            var foundApp = activeObjects.SelectMany(pair => pair.Value)
+            return activeObjects.SelectMany(pair => pair.Value)
                 .OfType<IntelliCAD.Application>()
                 .FirstOrDefault(app => CheckProcessId(app, processId));
-
-            return foundApp;
         }
 
         private static bool CheckProcessId(IntelliCAD.Application app, int processId)
