@@ -44,48 +44,48 @@ namespace brandui
         /// </summary>
         public static void ShowPDFfile()
         {
-            StringBuilder str = new StringBuilder();
+            StringBuilder isLtcBrandValue = new StringBuilder();
 
             if (GblVal.ParentModuleName.ToLower() == "icad")
             {
-                GetEnvBL.sds_getenv("IsLTCBRAND", str);
+                GetEnvBL.sds_getenv("IsLTCBRAND", isLtcBrandValue);
             }
             else if (GblVal.ParentModuleName.ToLower() == "bcad")
             {
 
-                str.Append(DLLWrapper.zwcad_getenv("IsLTCBRAND"));
+                isLtcBrandValue.Append(DLLWrapper.zwcad_getenv("IsLTCBRAND"));
             }
             else
             {
                 // The 1000 passed here is the buffer size given for the returned value.
-                GetEnvBL.acedGetEnv15("IsLTCBRAND", str, (UIntPtr)1000);
+                GetEnvBL.acedGetEnv15("IsLTCBRAND", isLtcBrandValue, (UIntPtr)1000);
             }
 
-            if (str.ToString() == "custom")
+            if (isLtcBrandValue.ToString() == "custom")
             {
                 SetCustomSetings();
             }
-            else if (str.ToString() == "1")
+            else if (isLtcBrandValue.ToString() == "1")
             {
                 ShowLTCForm();
             }
-            else if (str.ToString() == "2")
+            else if (isLtcBrandValue.ToString() == "2")
             {
-                StringBuilder st1 = new StringBuilder();
+                StringBuilder rgbValue = new StringBuilder();
                 if (GblVal.ParentModuleName.ToLower() == "icad")
                 {
-                    GetEnvBL.sds_getenv("RGBVALUE", st1);
+                    GetEnvBL.sds_getenv("RGBVALUE", rgbValue);
                 }
                 else if (GblVal.ParentModuleName.ToLower() == "bcad")
                 {
 
-                    st1.Append(DLLWrapper.zwcad_getenv("RGBVALUE"));
+                    rgbValue.Append(DLLWrapper.zwcad_getenv("RGBVALUE"));
                 }
                 else
                 {
-                    GetEnvBL.acedGetEnv15("RGBVALUE", st1, (UIntPtr)1000);
+                    GetEnvBL.acedGetEnv15("RGBVALUE", rgbValue, (UIntPtr)1000);
                 }
-                RGBtoACI(st1.ToString());
+                RGBtoACI(rgbValue.ToString());
             }
             else
             {
@@ -97,12 +97,12 @@ namespace brandui
                     return;
                 }
                 FileInfo fi = new FileInfo(Assembly.GetExecutingAssembly().Location);
-                FileInfo psluninstFinfo1 = new FileInfo(fi.Directory.FullName + "\\brandui.exe.config");
+                FileInfo exeConfigFile = new FileInfo(fi.Directory.FullName + "\\brandui.exe.config");
 
-                if (!psluninstFinfo1.Exists)
+                if (!exeConfigFile.Exists)
                 {
                     frmAlertWPF ufrmAlertWPF = new frmAlertWPF();
-                    ufrmAlertWPF.frmAlert(psluninstFinfo1.FullName + " fil är raderad.");
+                    ufrmAlertWPF.frmAlert(exeConfigFile.FullName + " fil är raderad.");
                     ufrmAlertWPF.ShowDialog();
                     return;
                 }
@@ -130,8 +130,8 @@ namespace brandui
             try
             {
 
-                var progId = FileAssoc.GetApplicationName(".pdf");
-                if (progId == null)
+                var appName = FileAssoc.GetApplicationName(".pdf");
+                if (appName == null)
                 {
                     string keypath = @"Software\Microsoft\Windows\CurrentVersion\Explorer\FileExts\.pdf\OpenWithList";
 
@@ -191,12 +191,12 @@ namespace brandui
         private static void SetCustomSetings()
         {
             FileInfo fi = new FileInfo(Assembly.GetExecutingAssembly().Location);
-            FileInfo psluninstFinfo1 = new FileInfo(fi.Directory.FullName + "\\brandui.exe.config");
+            FileInfo exeConfigFile = new FileInfo(fi.Directory.FullName + "\\brandui.exe.config");
 
-            if (!psluninstFinfo1.Exists)
+            if (!exeConfigFile.Exists)
             {
                 frmAlertWPF ufrmAlertWPF = new frmAlertWPF();
-                ufrmAlertWPF.frmAlert(psluninstFinfo1.FullName + " fil är raderad.");
+                ufrmAlertWPF.frmAlert(exeConfigFile.FullName + " fil är raderad.");
                 ufrmAlertWPF.ShowDialog();
                 return;
             }
@@ -240,15 +240,15 @@ namespace brandui
             string registryKey = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall";
             bool isfound = false;
 
-            using (RegistryKey userKey = Registry.LocalMachine.OpenSubKey(registryKey))
+            using (RegistryKey uninstallKey = Registry.LocalMachine.OpenSubKey(registryKey))
             {
-                foreach (string skName in userKey.GetSubKeyNames())
+                foreach (string skName in uninstallKey.GetSubKeyNames())
                 {
-                    using (RegistryKey skey = userKey.OpenSubKey(skName))
+                    using (RegistryKey subKey = uninstallKey.OpenSubKey(skName))
                     {
                         try
                         {
-                            if (skey.GetValue("DisplayName").ToString().ToLower().Contains("adobe reader") || skey.GetValue("DisplayName").ToString().ToLower().Contains("adobe acrobat reader") || skey.GetValue("DisplayName").ToString().ToLower().Contains("adobe acrobat"))
+                            if (subKey.GetValue("DisplayName").ToString().ToLower().Contains("adobe reader") || subKey.GetValue("DisplayName").ToString().ToLower().Contains("adobe acrobat reader") || subKey.GetValue("DisplayName").ToString().ToLower().Contains("adobe acrobat"))
                             {
                                 isfound = true;
                                 break;
@@ -265,15 +265,15 @@ namespace brandui
                 if (GblVal.Is64BitOperatingSystem)
                 {
                     registryKey = @"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall";
-                    using (RegistryKey skey = Registry.LocalMachine.OpenSubKey(registryKey))
+                    using (RegistryKey uninstallKey = Registry.LocalMachine.OpenSubKey(registryKey))
                     {
-                        foreach (string skName in skey.GetSubKeyNames())
+                        foreach (string skName in uninstallKey.GetSubKeyNames())
                         {
-                            using (RegistryKey userKey = skey.OpenSubKey(skName))
+                            using (RegistryKey subKey = uninstallKey.OpenSubKey(skName))
                             {
                                 try
                                 {
-                                    if (userKey.GetValue("DisplayName").ToString().ToLower().Contains("adobe reader") || userKey.GetValue("DisplayName").ToString().ToLower().Contains("adobe acrobat reader") || userKey.GetValue("DisplayName").ToString().ToLower().Contains("adobe acrobat"))
+                                    if (subKey.GetValue("DisplayName").ToString().ToLower().Contains("adobe reader") || subKey.GetValue("DisplayName").ToString().ToLower().Contains("adobe acrobat reader") || subKey.GetValue("DisplayName").ToString().ToLower().Contains("adobe acrobat"))
                                     {
                                         isfound = true;
                                         break;
@@ -1884,12 +1884,12 @@ namespace brandui
         public static void SetDefaultSettings()
         {
             FileInfo fi = new FileInfo(Assembly.GetExecutingAssembly().Location);
-            FileInfo psluninstFinfo1 = new FileInfo(fi.Directory.FullName + "\\brandui.exe.config");
+            FileInfo exeConfigFile = new FileInfo(fi.Directory.FullName + "\\brandui.exe.config");
 
-            if (!psluninstFinfo1.Exists)
+            if (!exeConfigFile.Exists)
             {
                 frmAlertWPF ufrmAlertWPF = new frmAlertWPF();
-                ufrmAlertWPF.frmAlert(psluninstFinfo1.FullName + " fil är raderad.");
+                ufrmAlertWPF.frmAlert(exeConfigFile.FullName + " fil är raderad.");
                 ufrmAlertWPF.ShowDialog();
                 return;
             }
@@ -1899,30 +1899,30 @@ namespace brandui
             iutility.GblVal.AppPath = GblVal.LocalConfiguration.AppSettings.Settings["configPath"].Value;
             GblVal.SlowSpeedCutOff = GblVal.LocalConfiguration.AppSettings.Settings["SlowSpeedCutOff"].Value;
 
-            FileInfo psluninstFinfo = new FileInfo(iutility.GblVal.AppPath + "\\" + GblVal.brandfilename + ".in");
+            FileInfo brandFile = new FileInfo(iutility.GblVal.AppPath + "\\" + GblVal.brandfilename + ".in");
 
-            if (!psluninstFinfo.Exists)
+            if (!brandFile.Exists)
             {
                 frmAlertWPF ufrmAlertWPF = new frmAlertWPF();
-                ufrmAlertWPF.frmAlert(psluninstFinfo.FullName + " fil är raderad.");
+                ufrmAlertWPF.frmAlert(brandFile.FullName + " fil är raderad.");
                 ufrmAlertWPF.ShowDialog();
                 return;
             }
-            psluninstFinfo = new FileInfo(iutility.GblVal.AppPath + "\\" + GblVal.brandfilename + ".config");
+            brandFile = new FileInfo(iutility.GblVal.AppPath + "\\" + GblVal.brandfilename + ".config");
 
-            if (!psluninstFinfo.Exists)
+            if (!brandFile.Exists)
             {
                 frmAlertWPF ufrmAlertWPF = new frmAlertWPF();
-                ufrmAlertWPF.frmAlert(psluninstFinfo.FullName + " fil är raderad.");
+                ufrmAlertWPF.frmAlert(brandFile.FullName + " fil är raderad.");
                 ufrmAlertWPF.ShowDialog();
                 return;
             }
 
-            string sysfilename = iutility.GblVal.AppPath + "\\brandui.exe.config";
-            if (!File.Exists(sysfilename))
+            string appConfigFileName = iutility.GblVal.AppPath + "\\brandui.exe.config";
+            if (!File.Exists(appConfigFileName))
             {
                 frmAlertWPF ufrmAlertWPF = new frmAlertWPF();
-                ufrmAlertWPF.frmAlert(new FileInfo(sysfilename).FullName + " fil är raderad.");
+                ufrmAlertWPF.frmAlert(new FileInfo(appConfigFileName).FullName + " fil är raderad.");
                 ufrmAlertWPF.ShowDialog();
                 return;
             }
@@ -1939,9 +1939,9 @@ namespace brandui
                 MessageBox.Show(e1.Message + " " + e1.StackTrace);
             }
 
-            FileInfo fileinstall = new FileInfo(iutility.GblVal.AppPath + "\\" + GblVal.brandfilename + ".chk");
+            FileInfo chkFile = new FileInfo(iutility.GblVal.AppPath + "\\" + GblVal.brandfilename + ".chk");
 
-            if (fileinstall.Exists) fileinstall.Delete();
+            if (chkFile.Exists) chkFile.Delete();
         }
 
         /// <summary>
@@ -1950,30 +1950,30 @@ namespace brandui
         /// </summary>
         public static void RGBtoACI(string rgb)
         {
-            int a = DLLWrapper.RGBtoACI(rgb);
+            int aci = DLLWrapper.RGBtoACI(rgb);
             if (GblVal.ParentModuleName.ToLower() == "icad")
             {
-                SetEnvBL.sds_setenv("ACIENV", a.ToString());
+                SetEnvBL.sds_setenv("ACIENV", aci.ToString());
             }
             else if (GblVal.ParentModuleName.ToLower() == "bcad")
             {
-                DLLWrapper.zwcad_setenv("ACIENV", a.ToString());
+                DLLWrapper.zwcad_setenv("ACIENV", aci.ToString());
             }
             else
             {
-                SetEnvBL.acedSetEnv("ACIENV", a.ToString());
+                SetEnvBL.acedSetEnv("ACIENV", aci.ToString());
             }
         }
 
         public static void ShowLTCForm()
         {
             FileInfo fi = new FileInfo(Assembly.GetExecutingAssembly().Location);
-            FileInfo psluninstFinfo1 = new FileInfo(fi.Directory.FullName + "\\brandui.exe.config");
+            FileInfo exeConfigFile = new FileInfo(fi.Directory.FullName + "\\brandui.exe.config");
 
-            if (!psluninstFinfo1.Exists)
+            if (!exeConfigFile.Exists)
             {
                 frmAlertWPF ufrmAlertWPF = new frmAlertWPF();
-                ufrmAlertWPF.frmAlert(psluninstFinfo1.FullName + " fil är raderad.");
+                ufrmAlertWPF.frmAlert(exeConfigFile.FullName + " fil är raderad.");
                 ufrmAlertWPF.ShowDialog();
                 return;
             }
@@ -1985,9 +1985,9 @@ namespace brandui
             FrmLTC.ShowDialog();
         }
 
-        public static void RunUI(int maintindex, string brand, string klass)
+        public static void RunUI(int mainTabIndex, string brand, string klass)
         {
-            GblVal.MainTabIndex = maintindex;
+            GblVal.MainTabIndex = mainTabIndex;
             GblVal.brand = brand;
             GblVal.klass = klass;
             RunUI();
@@ -2005,12 +2005,12 @@ namespace brandui
             try
             {
                 FileInfo fi = new FileInfo(Assembly.GetExecutingAssembly().Location);
-                FileInfo psluninstFinfo1 = new FileInfo(fi.Directory.FullName + "\\brandui.exe.config");
+                FileInfo exeConfigFile = new FileInfo(fi.Directory.FullName + "\\brandui.exe.config");
 
-                if (!psluninstFinfo1.Exists)
+                if (!exeConfigFile.Exists)
                 {
                     frmAlertWPF ufrmAlertWPF = new frmAlertWPF();
-                    ufrmAlertWPF.frmAlert(psluninstFinfo1.FullName + " fil är raderad.");
+                    ufrmAlertWPF.frmAlert(exeConfigFile.FullName + " fil är raderad.");
                     ufrmAlertWPF.ShowDialog();
                     return;
                 }
@@ -2033,39 +2033,38 @@ namespace brandui
                 iutility.GblVal.AppPath = GblVal.LocalConfiguration.AppSettings.Settings["configPath"].Value;
                 GblVal.SlowSpeedCutOff = GblVal.LocalConfiguration.AppSettings.Settings["SlowSpeedCutOff"].Value;
 
-                FileInfo psluninstFinfo = new FileInfo(iutility.GblVal.AppPath + "\\" + GblVal.brandfilename + ".in");
+                FileInfo brandFile = new FileInfo(iutility.GblVal.AppPath + "\\" + GblVal.brandfilename + ".in");
 
-                if (!psluninstFinfo.Exists)
+                if (!brandFile.Exists)
                 {
 
                     frmAlertWPF ufrmAlertWPF = new frmAlertWPF();
-                    ufrmAlertWPF.frmAlert(psluninstFinfo.FullName + " fil är raderad.");
+                    ufrmAlertWPF.frmAlert(brandFile.FullName + " fil är raderad.");
                     ufrmAlertWPF.ShowDialog();
                     return;
                 }
 
-                psluninstFinfo = new FileInfo(iutility.GblVal.AppPath + "\\" + GblVal.brandfilename + ".config");
+                brandFile = new FileInfo(iutility.GblVal.AppPath + "\\" + GblVal.brandfilename + ".config");
 
-                if (!psluninstFinfo.Exists)
+                if (!brandFile.Exists)
                 {
                     frmAlertWPF ufrmAlertWPF = new frmAlertWPF();
-                    ufrmAlertWPF.frmAlert(psluninstFinfo.FullName + " fil är raderad.");
+                    ufrmAlertWPF.frmAlert(brandFile.FullName + " fil är raderad.");
                     ufrmAlertWPF.ShowDialog();
                     return;
                 }
 
-                string sysfilename = iutility.GblVal.AppPath + "\\brandui.exe.config";
-                if (!File.Exists(sysfilename))
+                string appConfigFileName = iutility.GblVal.AppPath + "\\brandui.exe.config";
+                if (!File.Exists(appConfigFileName))
                 {
                     frmAlertWPF ufrmAlertWPF = new frmAlertWPF();
-                    ufrmAlertWPF.frmAlert(new FileInfo(sysfilename).FullName + " fil är raderad.");
+                    ufrmAlertWPF.frmAlert(new FileInfo(appConfigFileName).FullName + " fil är raderad.");
                     ufrmAlertWPF.ShowDialog();
                     return;
                 }
 
                 Application.EnableVisualStyles();
-                frmSlider f = new frmSlider();
-                GblVal.slider = f;
+                GblVal.slider = new frmSlider();
                 GblVal.SliderCompleted = false;
                 // The slider runs its own Application.Run so it stays responsive while validation
                 // blocks this thread; it is told to close through SliderCompleted.
@@ -2082,20 +2081,20 @@ namespace brandui
                     validate = ValidateLicense(false);
                 }
 
-                StringBuilder str = new StringBuilder();
+                StringBuilder fromPopup = new StringBuilder();
 
                 if (GblVal.ParentModuleName.ToLower() == "icad")
                 {
-                    GetEnvBL.sds_getenv("BFROMPOPUP", str);
+                    GetEnvBL.sds_getenv("BFROMPOPUP", fromPopup);
                 }
                 else if (GblVal.ParentModuleName.ToLower() == "bcad")
                 {
 
-                    str.Append(DLLWrapper.zwcad_getenv("BFROMPOPUP"));
+                    fromPopup.Append(DLLWrapper.zwcad_getenv("BFROMPOPUP"));
                 }
                 else
                 {
-                    GetEnvBL.acedGetEnv15("BFROMPOPUP", str, (UIntPtr)1000);
+                    GetEnvBL.acedGetEnv15("BFROMPOPUP", fromPopup, (UIntPtr)1000);
                 }
 
                 if (validate == 0)
@@ -2105,22 +2104,22 @@ namespace brandui
                     {
                         // BFROMPOPUP "1" reopens the main form at the mainformx/mainformy position
                         // saved in brandui.exe.config; both values must be integers.
-                        if (str.ToString() == "0")
+                        if (fromPopup.ToString() == "0")
                         {
                             frmMain1.StartPosition = FormStartPosition.CenterScreen;
                         }
-                        else if (str.ToString() == "1")
+                        else if (fromPopup.ToString() == "1")
                         {
-                            sysfilename = iutility.GblVal.AppPath + "\\brandui.exe.config";
+                            appConfigFileName = iutility.GblVal.AppPath + "\\brandui.exe.config";
                             XmlDocument settings = new XmlDocument();
                             settings.XmlResolver = null;
-                            settings.Load(sysfilename);
+                            settings.Load(appConfigFileName);
                             XmlNodeList settingNodes = settings.GetElementsByTagName("add");
 
-                            var xmlsetting1 = settingNodes.Cast<XmlNode>().Where(n => n.Attributes["key"].Value.ToLower() == "mainformy").FirstOrDefault();
-                            string y = xmlsetting1.Attributes["value"].Value;
-                            var xmlsetting2 = settingNodes.Cast<XmlNode>().Where(n => n.Attributes["key"].Value.ToLower() == "mainformx").FirstOrDefault();
-                            string x = xmlsetting2.Attributes["value"].Value;
+                            var mainFormYSetting = settingNodes.Cast<XmlNode>().Where(n => n.Attributes["key"].Value.ToLower() == "mainformy").FirstOrDefault();
+                            string y = mainFormYSetting.Attributes["value"].Value;
+                            var mainFormXSetting = settingNodes.Cast<XmlNode>().Where(n => n.Attributes["key"].Value.ToLower() == "mainformx").FirstOrDefault();
+                            string x = mainFormXSetting.Attributes["value"].Value;
                             frmMain1.StartPosition = FormStartPosition.Manual;
                             frmMain1.Location = new Point(Convert.ToInt32(x), Convert.ToInt32(y));
                         }

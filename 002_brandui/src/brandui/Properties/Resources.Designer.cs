@@ -49,8 +49,7 @@ namespace brandui.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject("BRAND1", resourceCulture);
-                return (Bitmap)obj2;
+                return (Bitmap)ResourceManager.GetObject("BRAND1", resourceCulture);
             }
         }
 
@@ -58,8 +57,7 @@ namespace brandui.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject("paste", resourceCulture);
-                return (Bitmap)obj2;
+                return (Bitmap)ResourceManager.GetObject("paste", resourceCulture);
             }
         }
     }
