@@ -20,18 +20,18 @@ namespace brandui
         {
             DLLWrapper.GetPlineWList();
 
-            List<PlineWItem> standardlist = new List<PlineWItem>();
+            List<PlineWItem> lineWeights = new List<PlineWItem>();
 
-            List<PlineWItem> newlist = DLLWrapper.currentPlineWList.Where(v => v.IsCustom == false).ToList();
-            List<PlineWItem> customlist = DLLWrapper.currentPlineWList.Where(v => v.IsCustom == true).OrderBy(v => iutility.GblVal.ConvertToDoubleQ(v.ValueMember)).ToList();
+            List<PlineWItem> standardWeights = DLLWrapper.currentPlineWList.Where(v => v.IsCustom == false).ToList();
+            List<PlineWItem> customWeights = DLLWrapper.currentPlineWList.Where(v => v.IsCustom == true).OrderBy(v => iutility.GblVal.ConvertToDoubleQ(v.ValueMember)).ToList();
 
-            standardlist.AddRange(newlist);
-            standardlist.AddRange(customlist);
-            standardlist.Add(new PlineWItem{DisplayMember = "?", ValueMember = "100"});
-            standardlist.Add(new PlineWItem { DisplayMember = "Redigera / Tabort", ValueMember = "100" });
-            // ToList binds a fresh copy, so changes made to standardlist later do not reach the
+            lineWeights.AddRange(standardWeights);
+            lineWeights.AddRange(customWeights);
+            lineWeights.Add(new PlineWItem{DisplayMember = "?", ValueMember = "100"});
+            lineWeights.Add(new PlineWItem { DisplayMember = "Redigera / Tabort", ValueMember = "100" });
+            // ToList binds a fresh copy, so changes made to lineWeights later do not reach the
             // combo box.
-            sysLTW.DataSource = standardlist.ToList();
+            sysLTW.DataSource = lineWeights.ToList();
             sysLTW.DisplayMember = "DisplayMember";
             sysLTW.ValueMember = "ValueMember";
         }
@@ -42,16 +42,16 @@ namespace brandui
         /// </summary>
         private Dictionary<string, Action<object, EventArgs>> GetEventHandlerList()
         {
-            Dictionary<string, Action<object, EventArgs>> list = new Dictionary<string, Action<object, EventArgs>>();
-            list.Add("btnBrandklassE", btnBrandklassE_Click);
-            list.Add("btnBrandklassEI", btnBrandklassEI_Click);
-            list.Add("btnBrandklassEW", btnBrandklassEW_Click);
-            list.Add("btnBrandklassR", btnBrandklassR_Click);
-            list.Add("btnBrandklassRE", btnBrandklassRE_Click);
-            list.Add("btnBrandklassREI", btnBrandklassREI_Click);
-            list.Add("btnBrandklassBR", btnBrandklassBR_Click);
-            list.Add("btnLagernamn", btnLagernamn_Click);
-            return list;
+            Dictionary<string, Action<object, EventArgs>> handlers = new Dictionary<string, Action<object, EventArgs>>();
+            handlers.Add("btnBrandklassE", btnBrandklassE_Click);
+            handlers.Add("btnBrandklassEI", btnBrandklassEI_Click);
+            handlers.Add("btnBrandklassEW", btnBrandklassEW_Click);
+            handlers.Add("btnBrandklassR", btnBrandklassR_Click);
+            handlers.Add("btnBrandklassRE", btnBrandklassRE_Click);
+            handlers.Add("btnBrandklassREI", btnBrandklassREI_Click);
+            handlers.Add("btnBrandklassBR", btnBrandklassBR_Click);
+            handlers.Add("btnLagernamn", btnLagernamn_Click);
+            return handlers;
         }
 
         private void SysName_TextChanged(object sender, EventArgs e)
@@ -183,13 +183,13 @@ namespace brandui
             {
                 BrandKlass brand = GetBrand(tabControl1.SelectedIndex);
                 string key = brand.groupBoxbrand.Text;
-                object obj = (object)dataloaded[key];
+                object keyLoaded = dataloaded[key];
 
                 // The page is always filled from data first. The branch below then overlays any
                 // saved values for this key.
                 DataMapToCtls(data, brand.Controls[0].Controls);
 
-                if (obj != null && Convert.ToBoolean(obj))
+                if (keyLoaded != null && Convert.ToBoolean(keyLoaded))
                 {
                     DataConverter.DataMapToCtls((DataMap)savedata[key], brand.Controls[0].Controls);
                 }
@@ -216,20 +216,20 @@ namespace brandui
             }
 
             string key = brandklass;
-            object obj = (object)dataloaded[key];
-            if (obj != null && Convert.ToBoolean(obj))
+            object keyLoaded = dataloaded[key];
+            if (keyLoaded != null && Convert.ToBoolean(keyLoaded))
             {
                 savedata[key] = DataConverter.CtlsToDataMap(GetBrand(index).Controls[0].Controls);
-                DataMap converteddata = CtlsToDataMap(GetBrand(index).Controls[0].Controls);
-                // oldvals is the same map just stored, so the loop merges the form-specific
+                DataMap formValues = CtlsToDataMap(GetBrand(index).Controls[0].Controls);
+                // storedValues is the same map just stored, so the loop merges the form-specific
                 // CtlsToDataMap result over the DataConverter result, and the form's values win on
                 // any key present in both.
-                DataMap oldvals = ((DataMap)savedata[key]);
-                foreach (string item in converteddata.Keys)
+                DataMap storedValues = ((DataMap)savedata[key]);
+                foreach (string item in formValues.Keys)
                 {
-                    oldvals[item] = converteddata[item];
+                    storedValues[item] = formValues[item];
                 }
-                savedata[key] = oldvals;
+                savedata[key] = storedValues;
             }
         }
 
@@ -455,14 +455,14 @@ namespace brandui
             // The profile name is the window title after the first '-', with any later dashes
             // kept. For example, "Settings-My-Profile" gives "My-Profile". A title with no dash
             // gives an empty name.
-            string[] textarr = this.Text.Split('-');
+            string[] titleParts = this.Text.Split('-');
 
-            List<string> newtextarr = new List<string>();
-            for (int i = 1; i < textarr.Length; i++)
+            List<string> profileParts = new List<string>();
+            for (int i = 1; i < titleParts.Length; i++)
             {
-                newtextarr.Add(textarr[i]);
+                profileParts.Add(titleParts[i]);
             }
-            string profilename = string.Join("-", newtextarr.ToArray());
+            string profilename = string.Join("-", profileParts.ToArray());
             data["BPROFILE"] = profilename;
             SetEnvBL setenv = new SetEnvBL();
 
@@ -490,7 +490,7 @@ namespace brandui
             {
                 for (int i = 0; i < data.Keys.Length; i++)
                 {
-                    string value = (string)(object)data[data.Keys[i]];
+                    string value = (string)data[data.Keys[i]];
                     string id = data.Keys[i];
                    
                     // An empty value is rejected for every key except sysltrei60c, compared
@@ -534,14 +534,14 @@ namespace brandui
 
                 foreach (DictionaryEntry entry in savedata)
                 {
-                    DataMap aa = (DataMap)entry.Value;
-                    for (int i = 0; i < aa.Keys.Length; i++)
+                    DataMap classValues = (DataMap)entry.Value;
+                    for (int i = 0; i < classValues.Keys.Length; i++)
                     {
-                        string value = (string)(object)aa[aa.Keys[i]];
-                        string id = aa.Keys[i];
-                        if (value == string.Empty && aa.Keys[i].ToLower().Trim() != "sysltrei60c")
+                        string value = (string)classValues[classValues.Keys[i]];
+                        string id = classValues.Keys[i];
+                        if (value == string.Empty && classValues.Keys[i].ToLower().Trim() != "sysltrei60c")
                         {
-                            MessageBox.Show(aa.Keys[i] + " är tom.");
+                            MessageBox.Show(classValues.Keys[i] + " är tom.");
                             SetFocus(id);
                             this.Cursor = Cursors.Arrow;
                             return;
@@ -572,7 +572,7 @@ namespace brandui
                     }
                     // Each class map is applied only after all of its own keys pass, so earlier
                     // class maps may already be applied when a later one fails.
-                    setenv.SetEnv(aa);
+                    setenv.SetEnv(classValues);
                 }
 
                 if (closeDialog)
@@ -624,8 +624,7 @@ namespace brandui
         {
             try
             {
-                bool isnum = value.IsNumeric();
-                if (!isnum)
+                if (!value.IsNumeric())
                 {
                     MessageBox.Show(variable + " Otillåtet Numeriskt värde. Endast siffror är tillåtna", GblVal.productname);
                     return false;
@@ -661,84 +660,84 @@ namespace brandui
             // tab is switched.
             if (tagvalue == null || tagvalue == string.Empty)
             {
-                this.SetFocus((Control)ctl);
+                this.SetFocus(ctl);
             }
-            else if (((Control)ctl).Parent.Name == "basicsettings" || ((Control)ctl).Parent.Name == "groupscf")
+            else if (ctl.Parent.Name == "basicsettings" || ctl.Parent.Name == "groupscf")
             {
                 tabbranddirekt.SelectedIndex = 0;
 
                 // The parent group is activated and focused before the control itself, so focus
                 // lands on a control whose container is already active on the newly selected tab.
-                this.ActiveControl = ((Control)ctl).Parent;
-                ((Control)ctl).Parent.Focus();
-                ((Control)ctl).Parent.Select();
+                this.ActiveControl = ctl.Parent;
+                ctl.Parent.Focus();
+                ctl.Parent.Select();
 
-                this.ActiveControl = ((Control)ctl);
-                ((Control)ctl).Focus();
-                ((Control)ctl).Select();
+                this.ActiveControl = ctl;
+                ctl.Focus();
+                ctl.Select();
                 // The exact type test skips subclasses of TextBox or ComboBox, which get focus but
                 // no text selection.
                 if (ctl.GetType() == typeof(TextBox))
                 {
                     ((TextBox)ctl).SelectionStart = 0;
-                    ((TextBox)ctl).SelectionLength = ((Control)ctl).Text.Length;
+                    ((TextBox)ctl).SelectionLength = ctl.Text.Length;
 
                 }
                 else if (ctl.GetType() == typeof(ComboBox))
                 {
                     ((ComboBox)ctl).SelectionStart = 0;
-                    ((ComboBox)ctl).SelectionLength = ((Control)ctl).Text.Length;
+                    ((ComboBox)ctl).SelectionLength = ctl.Text.Length;
                 }
             }
-            else if (((Control)ctl).Parent.Name == "symbolutrva" || ((Control)ctl).Parent.Name == "symbolulin")
+            else if (ctl.Parent.Name == "symbolutrva" || ctl.Parent.Name == "symbolulin")
             {
                 tabbranddirekt.SelectedIndex = 3;
 
-                this.ActiveControl = ((Control)ctl).Parent;
-                ((Control)ctl).Parent.Focus();
-                ((Control)ctl).Parent.Select();
+                this.ActiveControl = ctl.Parent;
+                ctl.Parent.Focus();
+                ctl.Parent.Select();
 
-                this.ActiveControl = ((Control)ctl);
-                ((Control)ctl).Focus();
-                ((Control)ctl).Select();
+                this.ActiveControl = ctl;
+                ctl.Focus();
+                ctl.Select();
                 if (ctl.GetType() == typeof(TextBox))
                 {
                     ((TextBox)ctl).SelectionStart = 0;
-                    ((TextBox)ctl).SelectionLength = ((Control)ctl).Text.Length;
+                    ((TextBox)ctl).SelectionLength = ctl.Text.Length;
 
                 }
                 else if (ctl.GetType() == typeof(ComboBox))
                 {
                     ((ComboBox)ctl).SelectionStart = 0;
-                    ((ComboBox)ctl).SelectionLength = ((Control)ctl).Text.Length;
+                    ((ComboBox)ctl).SelectionLength = ctl.Text.Length;
                 }
 
             }
-            else if (((Control)ctl).Parent.Parent.Name == "samControl1")
+            else if (ctl.Parent.Parent.Name == "samControl1")
             {
                 tabbranddirekt.SelectedIndex = 4;
 
-                this.ActiveControl = ((Control)ctl).Parent.Parent;
-                ((Control)ctl).Parent.Parent.Focus();
-                ((Control)ctl).Parent.Parent.Select();
+                this.ActiveControl = ctl.Parent.Parent;
+                ctl.Parent.Parent.Focus();
+                ctl.Parent.Parent.Select();
 
-                this.ActiveControl = ((Control)ctl).Parent;
-                ((Control)ctl).Parent.Focus();
-                ((Control)ctl).Parent.Select();
+                this.ActiveControl = ctl.Parent;
+                ctl.Parent.Focus();
+                ctl.Parent.Select();
 
-                this.ActiveControl = ((Control)ctl);
-                ((Control)ctl).Focus();
-                ((Control)ctl).Select();
+                this.ActiveControl = ctl;
+                ctl.Focus();
+                ctl.Select();
                 if (ctl.GetType() == typeof(TextBox))
                 {
                     ((TextBox)ctl).SelectionStart = 0;
-                    ((TextBox)ctl).SelectionLength = ((Control)ctl).Text.Length;
+                    ((TextBox)ctl).SelectionLength = ctl.Text.Length;
 
                 }
                 else if (ctl.GetType() == typeof(ComboBox))
                 {
                     ((ComboBox)ctl).SelectionStart = 0;
-                    ((ComboBox)ctl).SelectionLength = ((Control)ctl).Text.Length;
+                    ((ComboBox)ctl).SelectionLength = ctl.Text.Length;
                 }
 
             }
@@ -748,7 +747,7 @@ namespace brandui
                 // variable names carry after the control's name.
                 string[] labelnames = new string[] { "Brandklass E", "Brandklass EI", "Brandklass EW", "Brandklass R", "Brandklass RE", "Brandklass REI" };
                 string[] tabpagenames = new string[] { "15", "30", "45", "60", "90", "120", "180", "240", "360" };
-                string parentname = ((Control)ctl).Parent.Parent.Name;
+                string parentname = ctl.Parent.Parent.Name;
                 bool found = false;
 
                 // This is a plain if rather than part of the chain below, so "brand1" sets found
@@ -827,40 +826,40 @@ namespace brandui
                 {
                     tabbranddirekt.SelectedIndex = 1;
 
-                    this.ActiveControl = ((Control)ctl).Parent.Parent;
-                    ((Control)ctl).Parent.Parent.Focus();
-                    ((Control)ctl).Parent.Parent.Select();
+                    this.ActiveControl = ctl.Parent.Parent;
+                    ctl.Parent.Parent.Focus();
+                    ctl.Parent.Parent.Select();
 
-                    this.ActiveControl = ((Control)ctl).Parent;
-                    ((Control)ctl).Parent.Focus();
-                    ((Control)ctl).Parent.Select();
+                    this.ActiveControl = ctl.Parent;
+                    ctl.Parent.Focus();
+                    ctl.Parent.Select();
 
-                    this.ActiveControl = ((Control)ctl);
-                    ((Control)ctl).Focus();
-                    ((Control)ctl).Select();
+                    this.ActiveControl = ctl;
+                    ctl.Focus();
+                    ctl.Select();
                     if (ctl.GetType() == typeof(TextBox))
                     {
                         ((TextBox)ctl).SelectionStart = 0;
-                        ((TextBox)ctl).SelectionLength = ((Control)ctl).Text.Length;
+                        ((TextBox)ctl).SelectionLength = ctl.Text.Length;
 
                     }
                     else if (ctl.GetType() == typeof(ComboBox))
                     {
                         ((ComboBox)ctl).SelectionStart = 0;
-                        ((ComboBox)ctl).SelectionLength = ((Control)ctl).Text.Length;
+                        ((ComboBox)ctl).SelectionLength = ctl.Text.Length;
                     }
                 }
                 else
                 {
-                    string ctlnamepersys = (((Control)ctl)).Name;
+                    string ctlnamepersys = ctl.Name;
                     foreach (string labelname in labelnames)
                     {
-                        // The value of ctlnamepersys set here is not read later. The label matches
-                        // when its suffix follows the control name and a duration digit follows the
-                        // suffix, so "SysNameEI30" matches the "EI" label and not the "E" label.
-                        string sysname = labelname.Split(' ').Last();
-                        ctlnamepersys = ((Control)ctl).Name + labelname.Split(' ').Last();
-                        if (variablename.StartsWith(((Control)ctl).Name + sysname) && char.IsDigit(variablename.Substring((((Control)ctl).Name + sysname).Length).FirstOrDefault()))
+                        // The label matches when its suffix follows the control name and a duration
+                        // digit follows the suffix, so "SysNameEI30" matches the "EI" label and not
+                        // the "E" label.
+                        string classSuffix = labelname.Split(' ').Last();
+                        ctlnamepersys = ctl.Name + labelname.Split(' ').Last();
+                        if (variablename.StartsWith(ctl.Name + classSuffix) && char.IsDigit(variablename.Substring((ctl.Name + classSuffix).Length).FirstOrDefault()))
                         {
                             int tabpageindex = -1;
                             // Variables ending in "R" take the digit before the R as the tab
@@ -870,22 +869,22 @@ namespace brandui
                             if (variablename.EndsWith("R"))
                             {
                                 tabpageindex = Convert.ToInt32(variablename.Substring(variablename.Length - 2).Replace("R", string.Empty));
-                                ctlnamepersys = ((Control)ctl).Name + "R";
+                                ctlnamepersys = ctl.Name + "R";
                             }
                             else
                             {
                                 tabpageindex = Convert.ToInt32(variablename.Substring(variablename.Length - 1));
-                                ctlnamepersys = ((Control)ctl).Name;
+                                ctlnamepersys = ctl.Name;
                             }
 
-                            string[] arr = new string[] { "SysName", "LayCol", "SysCol", "LayLT", "SysLT", "LayDetD", "LayColD", "WB6" };
+                            string[] baseNames = new string[] { "SysName", "LayCol", "SysCol", "LayLT", "SysLT", "LayDetD", "LayColD", "WB6" };
                             // Only variables starting with one of these base names can switch the
                             // fire class. Other names leave found false and the loop moves on to
                             // the next label.
-                            string[] stringlist = arr.Where(s => variablename.StartsWith(s)).ToArray();
+                            string[] matchingBaseNames = baseNames.Where(s => variablename.StartsWith(s)).ToArray();
 
                             found = false;
-                            if (labelname == labelnames[0] && stringlist.Length > 0 && variablename.StartsWith(((Control)ctl).Name + "E"))
+                            if (labelname == labelnames[0] && matchingBaseNames.Length > 0 && variablename.StartsWith(ctl.Name + "E"))
                             {
                                 found = true;
                                 // The class button handlers save the current page, reset
@@ -893,27 +892,27 @@ namespace brandui
                                 // page must be selected after this call.
                                 btnBrandklassE_Click(null, null);
                             }
-                            else if (labelname == labelnames[1] && stringlist.Length > 0 && variablename.StartsWith(((Control)ctl).Name + "EI"))
+                            else if (labelname == labelnames[1] && matchingBaseNames.Length > 0 && variablename.StartsWith(ctl.Name + "EI"))
                             {
                                 found = true;
                                 btnBrandklassEI_Click(null, null);
                             }
-                            else if (labelname == labelnames[2] && stringlist.Length > 0 && variablename.StartsWith(((Control)ctl).Name + "EW"))
+                            else if (labelname == labelnames[2] && matchingBaseNames.Length > 0 && variablename.StartsWith(ctl.Name + "EW"))
                             {
                                 found = true;
                                 btnBrandklassEW_Click(null, null);
                             }
-                            else if (labelname == labelnames[3] && stringlist.Length > 0 && variablename.StartsWith(((Control)ctl).Name + "R"))
+                            else if (labelname == labelnames[3] && matchingBaseNames.Length > 0 && variablename.StartsWith(ctl.Name + "R"))
                             {
                                 found = true;
                                 btnBrandklassR_Click(null, null);
                             }
-                            else if (labelname == labelnames[4] && stringlist.Length > 0 && variablename.StartsWith(((Control)ctl).Name + "RE"))
+                            else if (labelname == labelnames[4] && matchingBaseNames.Length > 0 && variablename.StartsWith(ctl.Name + "RE"))
                             {
                                 found = true;
                                 btnBrandklassRE_Click(null, null);
                             }
-                            else if (labelname == labelnames[5] && stringlist.Length > 0 && variablename.StartsWith(((Control)ctl).Name + "REI"))
+                            else if (labelname == labelnames[5] && matchingBaseNames.Length > 0 && variablename.StartsWith(ctl.Name + "REI"))
                             {
                                 found = true;
                                 btnBrandklassREI_Click(null, null);
@@ -927,65 +926,65 @@ namespace brandui
                                 // great-grandparent ("15" through "360"), giving indexes 0 to 8 in
                                 // the order of tabpagenames. The GetBrand mapping covers the same
                                 // range.
-                                if (((Control)ctl).Parent.Parent.Parent.Text == "15")
+                                if (ctl.Parent.Parent.Parent.Text == "15")
                                 {
                                     tabpageindex = 0;
                                 }
-                                else if (((Control)ctl).Parent.Parent.Parent.Text == "30")
+                                else if (ctl.Parent.Parent.Parent.Text == "30")
                                 {
                                     tabpageindex = 1;
                                 }
-                                else if (((Control)ctl).Parent.Parent.Parent.Text == "45")
+                                else if (ctl.Parent.Parent.Parent.Text == "45")
                                 {
                                     tabpageindex = 2;
                                 }
-                                else if (((Control)ctl).Parent.Parent.Parent.Text == "60")
+                                else if (ctl.Parent.Parent.Parent.Text == "60")
                                 {
                                     tabpageindex = 3;
                                 }
-                                else if (((Control)ctl).Parent.Parent.Parent.Text == "90")
+                                else if (ctl.Parent.Parent.Parent.Text == "90")
                                 {
                                     tabpageindex = 4;
                                 }
-                                else if (((Control)ctl).Parent.Parent.Parent.Text == "120")
+                                else if (ctl.Parent.Parent.Parent.Text == "120")
                                 {
                                     tabpageindex = 5;
                                 }
-                                else if (((Control)ctl).Parent.Parent.Parent.Text == "180")
+                                else if (ctl.Parent.Parent.Parent.Text == "180")
                                 {
                                     tabpageindex = 6;
                                 }
-                                else if (((Control)ctl).Parent.Parent.Parent.Text == "240")
+                                else if (ctl.Parent.Parent.Parent.Text == "240")
                                 {
                                     tabpageindex = 7;
                                 }
-                                else if (((Control)ctl).Parent.Parent.Parent.Text == "360")
+                                else if (ctl.Parent.Parent.Parent.Text == "360")
                                 {
                                     tabpageindex = 8;
                                 }
                                 tabControl1.SelectedIndex = tabpageindex;
 
-                                this.ActiveControl = ((Control)ctl).Parent.Parent;
-                                ((Control)ctl).Parent.Parent.Focus();
-                                ((Control)ctl).Parent.Parent.Select();
+                                this.ActiveControl = ctl.Parent.Parent;
+                                ctl.Parent.Parent.Focus();
+                                ctl.Parent.Parent.Select();
 
-                                this.ActiveControl = ((Control)ctl).Parent;
-                                ((Control)ctl).Parent.Focus();
-                                ((Control)ctl).Parent.Select();
+                                this.ActiveControl = ctl.Parent;
+                                ctl.Parent.Focus();
+                                ctl.Parent.Select();
 
-                                this.ActiveControl = ((Control)ctl);
-                                ((Control)ctl).Focus();
-                                ((Control)ctl).Select();
+                                this.ActiveControl = ctl;
+                                ctl.Focus();
+                                ctl.Select();
                                 if (ctl.GetType() == typeof(TextBox))
                                 {
                                     ((TextBox)ctl).SelectionStart = 0;
-                                    ((TextBox)ctl).SelectionLength = ((Control)ctl).Text.Length;
+                                    ((TextBox)ctl).SelectionLength = ctl.Text.Length;
 
                                 }
                                 else if (ctl.GetType() == typeof(ComboBox))
                                 {
                                     ((ComboBox)ctl).SelectionStart = 0;
-                                    ((ComboBox)ctl).SelectionLength = ((Control)ctl).Text.Length;
+                                    ((ComboBox)ctl).SelectionLength = ctl.Text.Length;
                                 }
                                 // Stop after the first matching class, so a later label with a
                                 // longer suffix cannot re-select tabs.
