@@ -309,7 +309,7 @@ namespace brandui
             {
                 var variablename = fields[i].Name;
 
-                var val2 = new StringBuilder(1000);
+                var value = new StringBuilder(1000);
                 try
                 {
                     if (isFileExist && configfilename != string.Empty)
@@ -320,7 +320,7 @@ namespace brandui
                         // in the message below, leaving an empty value.
                         var anode = configuration.ChildNodes.Cast<XmlNode>().Where(n => n.Attributes != null)
                              .SingleOrDefault(n => n.Attributes["ENV"] != null && n.Attributes["ENV"].Value == Convert.ToString(fields[i].GetValue(to)));
-                        val2.Append(anode.Attributes["VALUE"].Value);
+                        value.Append(anode.Attributes["VALUE"].Value);
                     }
                 }
                 catch (Exception ex)
@@ -329,12 +329,12 @@ namespace brandui
                     // many message boxes.
                     MessageBox.Show(variablename + " cad not available");
                 }
-                data[Convert.ToString(fields[i].GetValue(to))] = val2.ToString();
+                data[Convert.ToString(fields[i].GetValue(to))] = value.ToString();
 
-                // Outside the try block. An ENV field without a matching Value field makes propget
+                // Outside the try block. An ENV field without a matching Value field makes valueField
                 // null, and the exception leaves this method.
-                var propget = properties.SingleOrDefault(field => field.Name.ToLower().Equals((variablename.Replace("ENV", "").ToLower() + "value")));
-                propget.SetValue(to, val2.ToString());
+                var valueField = properties.SingleOrDefault(field => field.Name.ToLower().Equals((variablename.Replace("ENV", "").ToLower() + "value")));
+                valueField.SetValue(to, value.ToString());
             }
             // Host scale values are read after the per-field pass, so they overwrite any
             // same-named entries taken from the file.
@@ -342,32 +342,32 @@ namespace brandui
             {
                 try
                 {
-                    StringBuilder val2 = new StringBuilder(1000);
+                    StringBuilder value = new StringBuilder(1000);
                     // Hosts whose registry key contains r21 to r24 go through DLLWrapper. Others
                     // pick the 64-bit or 32-bit library by operating system bitness.
                     if (DLLWrapper.GetRegisterkey().ToLower().Contains("r21") || DLLWrapper.GetRegisterkey().ToLower().Contains("r22") || DLLWrapper.GetRegisterkey().ToLower().Contains("r23") || DLLWrapper.GetRegisterkey().ToLower().Contains("r24"))
 
-                        DLLWrapper.acedGetVar2017("LTSCALE", val2);
+                        DLLWrapper.acedGetVar2017("LTSCALE", value);
                     else
                         if (GblVal.Is64BitOperatingSystem)
                     {
-                        acedGetVarx64("LTSCALE", val2);
+                        acedGetVarx64("LTSCALE", value);
                     }
                     else
                     {
-                            acedGetVar("LTSCALE", val2);
+                            acedGetVar("LTSCALE", value);
                     }
                     // Normalises the decimal mark to "." whatever the culture. For example, "1,5"
                     // read under a comma culture is stored as "1.5".
                     var deci = Convert.ToChar(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
-                    string resext = val2.ToString().Trim().Replace(deci.ToString(), ".");
-                    data["BLTSCALEFACTOR"] = resext;
-                    val2 = new StringBuilder(1000);
-                    acedGetEnv15("BSCALEFACTOR", val2, new UIntPtr(1000));
+                    string ltscale = value.ToString().Trim().Replace(deci.ToString(), ".");
+                    data["BLTSCALEFACTOR"] = ltscale;
+                    value = new StringBuilder(1000);
+                    acedGetEnv15("BSCALEFACTOR", value, new UIntPtr(1000));
                     // With a config file, BSCALEFACTOR keeps the value read from the file. The
                     // host value is used only when no file name is set.
                     if (configfilename == string.Empty)
-                        data["BSCALEFACTOR"] = val2.ToString();
+                        data["BSCALEFACTOR"] = value.ToString();
                 }
                 catch (Exception ex)
                 {
@@ -378,15 +378,15 @@ namespace brandui
             {
                 try
                 {
-                    StringBuilder val2 = new StringBuilder(1000);
-                    DLLWrapper.ZWGetVar("LTSCALE", val2);
+                    StringBuilder value = new StringBuilder(1000);
+                    DLLWrapper.ZWGetVar("LTSCALE", value);
                     var deci = Convert.ToChar(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
-                    string resext = val2.ToString().Trim().Replace(deci.ToString(), ".");
-                    data["BLTSCALEFACTOR"] = resext;
-                    val2 = new StringBuilder(1000);
-                    val2.Append(DLLWrapper.zwcad_getenv("BSCALEFACTOR"));
+                    string ltscale = value.ToString().Trim().Replace(deci.ToString(), ".");
+                    data["BLTSCALEFACTOR"] = ltscale;
+                    value = new StringBuilder(1000);
+                    value.Append(DLLWrapper.zwcad_getenv("BSCALEFACTOR"));
                     if (configfilename == string.Empty)
-                        data["BSCALEFACTOR"] = val2.ToString();
+                        data["BSCALEFACTOR"] = value.ToString();
                 }
                 catch (Exception ex)
                 {
@@ -395,11 +395,11 @@ namespace brandui
             }
             else if(GblVal.ParentModuleName.ToLower().Equals("icad"))
             {
-                StringBuilder val2 = new StringBuilder(1000);
-                sds_GetVar("LTScale", val2);
+                StringBuilder value = new StringBuilder(1000);
+                sds_GetVar("LTScale", value);
                 var deci = Convert.ToChar(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
-                string resext = val2.ToString().Trim().Replace(deci.ToString(), ".");
-                data["BLTSCALEFACTOR"] = resext;
+                string ltscale = value.ToString().Trim().Replace(deci.ToString(), ".");
+                data["BLTSCALEFACTOR"] = ltscale;
             }
 
             StringBuilder sb = new StringBuilder(1000);
@@ -428,17 +428,17 @@ namespace brandui
                     // with no matching field is simply absent from the group.
                     var sfields = fields.Where(field => tabtext.Contains(field.GetValue(to))).ToArray();
 
-                    DataMap d1 = new DataMap();
+                    DataMap group = new DataMap();
                     for (var k = 0; k < sfields.Length; k++)
                     {
                         var variablename = sfields[k].Name;
 
-                        var propget = properties.SingleOrDefault(f => f.Name.ToLower().Equals((variablename.Replace("ENV", "").ToLower() + "value")));
+                        var valueField = properties.SingleOrDefault(f => f.Name.ToLower().Equals((variablename.Replace("ENV", "").ToLower() + "value")));
                         // Reads the Value fields set earlier in this call, so a group holds the
                         // values just loaded, including empty strings for unreadable settings.
-                        d1[Convert.ToString(sfields[k].GetValue(to))] = propget.GetValue(to);
+                        group[Convert.ToString(sfields[k].GetValue(to))] = valueField.GetValue(to);
                     }
-                    savedata[key + lvalues[j]] = d1;
+                    savedata[key + lvalues[j]] = group;
                 }
             }
 
@@ -459,15 +459,15 @@ namespace brandui
 
                     var sfields = fields.Where(field => tabtext.Contains(field.GetValue(to))).ToArray();
 
-                    DataMap d1 = new DataMap();
+                    DataMap group = new DataMap();
                     for (var k = 0; k < sfields.Length; k++)
                     {
                         var variablename = sfields[k].Name;
 
-                        var propget = properties.SingleOrDefault(f => f.Name.ToLower().Equals((variablename.Replace("ENV", "").ToLower() + "value")));
-                        d1[Convert.ToString(sfields[k].GetValue(to))] = propget.GetValue(to);
+                        var valueField = properties.SingleOrDefault(f => f.Name.ToLower().Equals((variablename.Replace("ENV", "").ToLower() + "value")));
+                        group[Convert.ToString(sfields[k].GetValue(to))] = valueField.GetValue(to);
                     }
-                    savedata[key + B646values[j]] = d1;
+                    savedata[key + B646values[j]] = group;
                 }
             }
         }
@@ -580,7 +580,7 @@ namespace brandui
             for (var i = 0; i < fields.Length; i++)
             {
                 var variablename = fields[i].Name;
-                var val2 = new StringBuilder(1000);
+                var value = new StringBuilder(1000);
                 try
                 {
                     // The value source depends on setup. A config file name wins. Otherwise
@@ -592,16 +592,16 @@ namespace brandui
                         var configuration = xmlDocument.GetElementsByTagName("configuration")[0];
                         var anode = configuration.ChildNodes.Cast<XmlNode>().Where(n => n.Attributes != null)
                              .SingleOrDefault(n => n.Attributes["ENV"] != null && n.Attributes["ENV"].Value == Convert.ToString(fields[i].GetValue(to)));
-                        val2.Append(anode.Attributes["VALUE"].Value);
+                        value.Append(anode.Attributes["VALUE"].Value);
                     }
                     else if (GblVal.ParentModuleName.ToLower().Equals("acad"))
                     {
                         // Uses the ENV string itself as the environment variable name.
-                        acedGetEnv15(Convert.ToString(fields[i].GetValue(to)), val2, new UIntPtr(1000));
+                        acedGetEnv15(Convert.ToString(fields[i].GetValue(to)), value, new UIntPtr(1000));
                     }
                     else if (GblVal.ParentModuleName.ToLower().Equals("zwcad") || GblVal.ParentModuleName.ToLower().Equals("bcad"))
                     {
-                        val2.Append(DLLWrapper.zwcad_getenv(Convert.ToString(fields[i].GetValue(to))));
+                        value.Append(DLLWrapper.zwcad_getenv(Convert.ToString(fields[i].GetValue(to))));
                     }
                     else if (GblVal.ParentModuleName.ToLower().Equals("icad"))
                     {
@@ -612,7 +612,7 @@ namespace brandui
                             var configuration = xmlDocument.GetElementsByTagName("configuration")[0];
                             var anode = configuration.ChildNodes.Cast<XmlNode>().Where(n => n.Attributes != null)
                              .SingleOrDefault(n => n.Attributes["ENV"] != null && n.Attributes["ENV"].Value == Convert.ToString(fields[i].GetValue(to)));
-                            val2.Append(anode.Attributes["VALUE"].Value);
+                            value.Append(anode.Attributes["VALUE"].Value);
                         }
                     }
                 }
@@ -620,36 +620,36 @@ namespace brandui
                 {
                     MessageBox.Show(variablename + " cad not available");
                 }
-                data[Convert.ToString(fields[i].GetValue(to))] = val2.ToString();
+                data[Convert.ToString(fields[i].GetValue(to))] = value.ToString();
 
-                var propget = properties.SingleOrDefault(field => field.Name.ToLower().Equals((variablename.Replace("ENV", "").ToLower() + "value")));
-                propget.SetValue(to, val2.ToString());
+                var valueField = properties.SingleOrDefault(field => field.Name.ToLower().Equals((variablename.Replace("ENV", "").ToLower() + "value")));
+                valueField.SetValue(to, value.ToString());
             }
             if (GblVal.ParentModuleName.ToLower().Equals("acad"))
             {
                 try
                 {
-                    StringBuilder val2 = new StringBuilder(1000);
+                    StringBuilder value = new StringBuilder(1000);
                     if (DLLWrapper.GetRegisterkey().ToLower().Contains("r21") || DLLWrapper.GetRegisterkey().ToLower().Contains("r22") || DLLWrapper.GetRegisterkey().ToLower().Contains("r23") || DLLWrapper.GetRegisterkey().ToLower().Contains("r24"))
 
-                        DLLWrapper.acedGetVar2017("LTSCALE", val2);
+                        DLLWrapper.acedGetVar2017("LTSCALE", value);
                     else
                         if (GblVal.Is64BitOperatingSystem)
                     {
-                        acedGetVarx64("LTSCALE", val2);
+                        acedGetVarx64("LTSCALE", value);
                     }
                     else
                     {
-                        acedGetVar("LTSCALE", val2);
+                        acedGetVar("LTSCALE", value);
                     }
                     var deci = Convert.ToChar(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
-                    string resext = val2.ToString().Trim().Replace(deci.ToString(), ".");
-                    data["BLTSCALEFACTOR"] = resext;
-                    val2 = new StringBuilder(1000);
-                    acedGetEnv15("BSCALEFACTOR", val2, new UIntPtr(1000));
+                    string ltscale = value.ToString().Trim().Replace(deci.ToString(), ".");
+                    data["BLTSCALEFACTOR"] = ltscale;
+                    value = new StringBuilder(1000);
+                    acedGetEnv15("BSCALEFACTOR", value, new UIntPtr(1000));
                     // Always overwrites, unlike the file-name variant, so the host value replaces
                     // any file value.
-                    data["BSCALEFACTOR"] = val2.ToString();
+                    data["BSCALEFACTOR"] = value.ToString();
                 }
                 catch (Exception ex)
                 {
@@ -660,14 +660,14 @@ namespace brandui
             {
                 try
                 {
-                    StringBuilder val2 = new StringBuilder(1000);
-                    DLLWrapper.ZWGetVar("LTSCALE", val2);
+                    StringBuilder value = new StringBuilder(1000);
+                    DLLWrapper.ZWGetVar("LTSCALE", value);
                     var deci = Convert.ToChar(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
-                    string resext = val2.ToString().Trim().Replace(deci.ToString(), ".");
-                    data["BLTSCALEFACTOR"] = resext;
-                    val2 = new StringBuilder(1000);
-                    val2.Append(DLLWrapper.zwcad_getenv("BSCALEFACTOR"));
-                    data["BSCALEFACTOR"] = val2.ToString();
+                    string ltscale = value.ToString().Trim().Replace(deci.ToString(), ".");
+                    data["BLTSCALEFACTOR"] = ltscale;
+                    value = new StringBuilder(1000);
+                    value.Append(DLLWrapper.zwcad_getenv("BSCALEFACTOR"));
+                    data["BSCALEFACTOR"] = value.ToString();
                 }
                 catch (Exception ex)
                 {
@@ -676,11 +676,11 @@ namespace brandui
             }
             else if (GblVal.ParentModuleName.ToLower().Equals("icad"))
             {
-                StringBuilder val2 = new StringBuilder(1000);
-                sds_GetVar("LTScale", val2);
+                StringBuilder value = new StringBuilder(1000);
+                sds_GetVar("LTScale", value);
                 var deci = Convert.ToChar(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
-                string resext = val2.ToString().Trim().Replace(deci.ToString(), ".");
-                data["BLTSCALEFACTOR"] = resext;
+                string ltscale = value.ToString().Trim().Replace(deci.ToString(), ".");
+                data["BLTSCALEFACTOR"] = ltscale;
             }
 
 
@@ -712,15 +712,15 @@ namespace brandui
 
                     var sfields = fields.Where(field => tabtext.Contains(field.GetValue(to))).ToArray();
 
-                    DataMap d1 = new DataMap();
+                    DataMap group = new DataMap();
                     for (var k = 0; k < sfields.Length; k++)
                     {
                         var variablename = sfields[k].Name;
 
-                        var propget = properties.SingleOrDefault(f => f.Name.ToLower().Equals((variablename.Replace("ENV", "").ToLower() + "value")));
-                        d1[Convert.ToString(sfields[k].GetValue(to))] = propget.GetValue(to);
+                        var valueField = properties.SingleOrDefault(f => f.Name.ToLower().Equals((variablename.Replace("ENV", "").ToLower() + "value")));
+                        group[Convert.ToString(sfields[k].GetValue(to))] = valueField.GetValue(to);
                     }
-                    savedata[key + lvalues[j]] = d1;
+                    savedata[key + lvalues[j]] = group;
                 }
             }
 
@@ -741,15 +741,15 @@ namespace brandui
 
                     var sfields = fields.Where(field => tabtext.Contains(field.GetValue(to))).ToArray();
 
-                    DataMap d1 = new DataMap();
+                    DataMap group = new DataMap();
                     for (var k = 0; k < sfields.Length; k++)
                     {
                         var variablename = sfields[k].Name;
 
-                        var propget = properties.SingleOrDefault(f => f.Name.ToLower().Equals((variablename.Replace("ENV", "").ToLower() + "value")));
-                        d1[Convert.ToString(sfields[k].GetValue(to))] = propget.GetValue(to);
+                        var valueField = properties.SingleOrDefault(f => f.Name.ToLower().Equals((variablename.Replace("ENV", "").ToLower() + "value")));
+                        group[Convert.ToString(sfields[k].GetValue(to))] = valueField.GetValue(to);
                     }
-                    savedata[key + B646values[j]] = d1;
+                    savedata[key + B646values[j]] = group;
                 }
             }
         }

@@ -62,7 +62,7 @@ namespace brandui
         /// Pairs each ENV setting of the loaded file with its VALUE, naming them as Properties'
         /// fields name them (the stem plus "ENV" or "VALUE").
         /// </summary>
-        private static DataMap Settings(System.Func<string, bool> stem)
+        private static DataMap Settings(System.Func<string, bool> include)
         {
             var map = new DataMap();
             var fields = typeof(iutility.Properties).GetFields(BindingFlags.Public | BindingFlags.Static);
@@ -70,7 +70,7 @@ namespace brandui
             {
                 var name = env.Name.Substring(0, env.Name.Length - 3);
                 var key = iutility.Properties.Get(env.Name);
-                if (stem(name) && key != string.Empty)
+                if (include(name) && key != string.Empty)
                 {
                     map[key] = iutility.Properties.Get(name + "VALUE");
                 }

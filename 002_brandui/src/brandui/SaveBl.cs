@@ -58,7 +58,6 @@ namespace brandui
         {
             // Om BRAND_16 saknas, lägg in inställningarna från B646.xml
             var nodeList = xdoc.GetElementsByTagName("BRAND_16");
-            XmlNodeList jsonList;
             if (nodeList.Count == 0)
             {
                 XmlDocument otherDoc = new XmlDocument();
@@ -96,17 +95,17 @@ namespace brandui
             }
 
             //Kolla så att BRAND_RADIOATTDIAON,BRAND_BSD och BRAND_RADIOATTDIAOFF finns med, annars lägg till dem
-            jsonList = xdoc.GetElementsByTagName("BRAND_RADIOATTDIAON");
+            nodeList = xdoc.GetElementsByTagName("BRAND_RADIOATTDIAON");
             // BRAND_RADIOATTDIAOFF is added only here, keyed on the ON element; a file holding ON
             // without OFF never gets OFF.
-            if (jsonList.Count == 0)
+            if (nodeList.Count == 0)
             {
                 xdoc.GetElementsByTagName("configuration")[0].InnerXml += "<BRAND_RADIOATTDIAON ENV=\"BRAND_RADIOATTDIAON\" VALUE=\"true\" />";
                 xdoc.GetElementsByTagName("configuration")[0].InnerXml += "<BRAND_RADIOATTDIAOFF ENV=\"BRAND_RADIOATTDIAOFF\" VALUE=\"false\" />";
             }
 
-            jsonList = xdoc.GetElementsByTagName("BRAND_BSD");
-            if (jsonList.Count == 0)
+            nodeList = xdoc.GetElementsByTagName("BRAND_BSD");
+            if (nodeList.Count == 0)
             {
                 xdoc.GetElementsByTagName("configuration")[0].InnerXml += "<BRAND_BSD ENV=\"BRAND_BSD\" VALUE=\"0.5\" />";
             }
@@ -140,11 +139,11 @@ namespace brandui
             // outside the try below.
             XmlNode node = configuration.ChildNodes.Cast<XmlNode>().Where(n => n.Attributes != null).Where(n => n.Attributes["ENV"] != null && n.Attributes["ENV"].Value == key).SingleOrDefault();
             // A null value is written as an empty string.
-            object obj = data[key];
+            object rawValue = data[key];
             string value = string.Empty;
-            if (obj != null)
-                value = Convert.ToString(obj);
-            if (value == string.Empty) value = Convert.ToString(obj);
+            if (rawValue != null)
+                value = Convert.ToString(rawValue);
+            if (value == string.Empty) value = Convert.ToString(rawValue);
             // When no node matches the key or the node has no VALUE attribute, the exception is
             // swallowed and the key leaves the document unchanged.
             try

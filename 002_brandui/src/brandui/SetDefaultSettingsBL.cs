@@ -11,18 +11,18 @@ namespace brandui
                 return;
             iutility.Properties.Load(cfilename);
             
-            PropertiesBL objs = new PropertiesBL();
-            objs.LoadPropertyList();
+            PropertiesBL propertiesBL = new PropertiesBL();
+            propertiesBL.LoadPropertyList();
 
-            DataMap dataobj = objs.data;
-            System.Collections.Hashtable savedataobj = objs.savedata;
+            DataMap data = propertiesBL.data;
+            System.Collections.Hashtable savedata = propertiesBL.savedata;
 
-            SetEnvBL objenv = new SetEnvBL();
-            objenv.SetEnv(dataobj);
+            SetEnvBL setEnvBL = new SetEnvBL();
+            setEnvBL.SetEnv(data);
 
-            foreach (System.Collections.DictionaryEntry items in savedataobj){
-                DataMap tdataobj = (DataMap)items.Value;
-                objenv.SetEnv(tdataobj);
+            foreach (System.Collections.DictionaryEntry entry in savedata){
+                DataMap group = (DataMap)entry.Value;
+                setEnvBL.SetEnv(group);
             }
 
         }
@@ -30,11 +30,11 @@ namespace brandui
         private static void LoadBHValues(string cfilename)
         {
             iutility.Properties.Load(cfilename);
-            PropertiesBL objs = new PropertiesBL();
-            objs.LoadBHPropertyList();
-            DataMap dataobj = objs.BHdata;
-            SetEnvBL objenv = new SetEnvBL();
-            objenv.SetEnv(dataobj);
+            PropertiesBL propertiesBL = new PropertiesBL();
+            propertiesBL.LoadBHPropertyList();
+            DataMap data = propertiesBL.BHdata;
+            SetEnvBL setEnvBL = new SetEnvBL();
+            setEnvBL.SetEnv(data);
         }
     }
 }

@@ -174,132 +174,132 @@ namespace brandui
                             // with hyphens, so both spellings exist in the host. Only the first
                             // matching pattern is replaced. "B_64600_V" is tested before "B_64600"
                             // so that the longer form keeps its "_V" converted as well.
-                            string strfieldValue2 = Convert.ToString(field.GetValue(to));
-                            acedSetEnv(strfieldValue2, fieldvalue);
-                            string strfieldValue = strfieldValue2;
-                            if (strfieldValue2.Contains("B_64600_V"))
+                            string envName = Convert.ToString(field.GetValue(to));
+                            acedSetEnv(envName, fieldvalue);
+                            string originalEnvName = envName;
+                            if (envName.Contains("B_64600_V"))
                             {
-                                strfieldValue2 = strfieldValue2.Replace("B_64600_V", "B-64600-V");
+                                envName = envName.Replace("B_64600_V", "B-64600-V");
                             }
-                            else if (strfieldValue2.Contains("B_64600"))
+                            else if (envName.Contains("B_64600"))
                             {
-                                strfieldValue2 = strfieldValue2.Replace("B_64600", "B-64600");
+                                envName = envName.Replace("B_64600", "B-64600");
                             }
-                            else if (strfieldValue2.Contains("B_64620"))
+                            else if (envName.Contains("B_64620"))
                             {
-                                strfieldValue2 = strfieldValue2.Replace("B_64620", "B-64620");
+                                envName = envName.Replace("B_64620", "B-64620");
                             }
-                            else if (strfieldValue2.Contains("B_64651"))
+                            else if (envName.Contains("B_64651"))
                             {
-                                strfieldValue2 = strfieldValue2.Replace("B_64651", "B-64651");
+                                envName = envName.Replace("B_64651", "B-64651");
                             }
-                            else if (strfieldValue2.Contains("B_64680"))
+                            else if (envName.Contains("B_64680"))
                             {
-                                strfieldValue2 = strfieldValue2.Replace("B_64680", "B-64680");
+                                envName = envName.Replace("B_64680", "B-64680");
                             }
-                            else if (strfieldValue2.Contains("B_64681"))
+                            else if (envName.Contains("B_64681"))
                             {
-                                strfieldValue2 = strfieldValue2.Replace("B_64681", "B-64681");
+                                envName = envName.Replace("B_64681", "B-64681");
                             }
-                            else if (strfieldValue2.Contains("B_64685"))
+                            else if (envName.Contains("B_64685"))
                             {
-                                strfieldValue2 = strfieldValue2.Replace("B_64685", "B-64685");
+                                envName = envName.Replace("B_64685", "B-64685");
                             }
-                            else if (strfieldValue2.Contains("B_64687"))
+                            else if (envName.Contains("B_64687"))
                             {
-                                strfieldValue2 = strfieldValue2.Replace("B_64687", "B-64687");
+                                envName = envName.Replace("B_64687", "B-64687");
                             }
 
                             // The second write happens only when a rename actually happened, which
                             // avoids writing the same variable twice.
-                            if (strfieldValue != strfieldValue2)
-                                acedSetEnv(strfieldValue2, fieldvalue);
+                            if (originalEnvName != envName)
+                                acedSetEnv(envName, fieldvalue);
                         }
                         else if (GblVal.ParentModuleName.ToLower().Equals("zwcad") || GblVal.ParentModuleName.ToLower().Equals("bcad"))
                         {
                             // This is the same dual-spelling write as the AutoCAD branch, going
                             // through the ZWCAD/BricsCAD wrapper.
-                            string strfieldValue2 = Convert.ToString(field.GetValue(to));
-                            DLLWrapper.zwcad_setenv(strfieldValue2, fieldvalue);
-                            string strfieldValue = strfieldValue2;
-                            if (strfieldValue2.Contains("B_64600_V"))
+                            string envName = Convert.ToString(field.GetValue(to));
+                            DLLWrapper.zwcad_setenv(envName, fieldvalue);
+                            string originalEnvName = envName;
+                            if (envName.Contains("B_64600_V"))
                             {
-                                strfieldValue2 = strfieldValue2.Replace("B_64600_V", "B-64600-V");
+                                envName = envName.Replace("B_64600_V", "B-64600-V");
                             }
-                            else if (strfieldValue2.Contains("B_64600"))
+                            else if (envName.Contains("B_64600"))
                             {
-                                strfieldValue2 = strfieldValue2.Replace("B_64600", "B-64600");
+                                envName = envName.Replace("B_64600", "B-64600");
                             }
-                            else if (strfieldValue2.Contains("B_64620"))
+                            else if (envName.Contains("B_64620"))
                             {
-                                strfieldValue2 = strfieldValue2.Replace("B_64620", "B-64620");
+                                envName = envName.Replace("B_64620", "B-64620");
                             }
-                            else if (strfieldValue2.Contains("B_64651"))
+                            else if (envName.Contains("B_64651"))
                             {
-                                strfieldValue2 = strfieldValue2.Replace("B_64651", "B-64651");
+                                envName = envName.Replace("B_64651", "B-64651");
                             }
-                            else if (strfieldValue2.Contains("B_64680"))
+                            else if (envName.Contains("B_64680"))
                             {
-                                strfieldValue2 = strfieldValue2.Replace("B_64680", "B-64680");
+                                envName = envName.Replace("B_64680", "B-64680");
                             }
-                            else if (strfieldValue2.Contains("B_64681"))
+                            else if (envName.Contains("B_64681"))
                             {
-                                strfieldValue2 = strfieldValue2.Replace("B_64681", "B-64681");
+                                envName = envName.Replace("B_64681", "B-64681");
                             }
-                            else if (strfieldValue2.Contains("B_64685"))
+                            else if (envName.Contains("B_64685"))
                             {
-                                strfieldValue2 = strfieldValue2.Replace("B_64685", "B-64685");
+                                envName = envName.Replace("B_64685", "B-64685");
                             }
-                            else if (strfieldValue2.Contains("B_64687"))
+                            else if (envName.Contains("B_64687"))
                             {
-                                strfieldValue2 = strfieldValue2.Replace("B_64687", "B-64687");
+                                envName = envName.Replace("B_64687", "B-64687");
                             }
 
-                            if (strfieldValue != strfieldValue2)
-                                DLLWrapper.zwcad_setenv(strfieldValue2, fieldvalue);
+                            if (originalEnvName != envName)
+                                DLLWrapper.zwcad_setenv(envName, fieldvalue);
                         }
                         else if (GblVal.ParentModuleName.ToLower().Equals("icad"))
                         {
                             // This is the same dual-spelling write as the AutoCAD branch, going
                             // through the IntelliCAD sds_setenv export.
-                            string strfieldValue2 = Convert.ToString(field.GetValue(to));
-                            sds_setenv(strfieldValue2, fieldvalue);
-                            string strfieldValue = strfieldValue2;
-                            if (strfieldValue2.Contains("B_64600_V"))
+                            string envName = Convert.ToString(field.GetValue(to));
+                            sds_setenv(envName, fieldvalue);
+                            string originalEnvName = envName;
+                            if (envName.Contains("B_64600_V"))
                             {
-                                strfieldValue2 = strfieldValue2.Replace("B_64600_V", "B-64600-V");
+                                envName = envName.Replace("B_64600_V", "B-64600-V");
                             }
-                            else if (strfieldValue2.Contains("B_64600"))
+                            else if (envName.Contains("B_64600"))
                             {
-                                strfieldValue2 = strfieldValue2.Replace("B_64600", "B-64600");
+                                envName = envName.Replace("B_64600", "B-64600");
                             }
-                            else if (strfieldValue2.Contains("B_64620"))
+                            else if (envName.Contains("B_64620"))
                             {
-                                strfieldValue2 = strfieldValue2.Replace("B_64620", "B-64620");
+                                envName = envName.Replace("B_64620", "B-64620");
                             }
-                            else if (strfieldValue2.Contains("B_64651"))
+                            else if (envName.Contains("B_64651"))
                             {
-                                strfieldValue2 = strfieldValue2.Replace("B_64651", "B-64651");
+                                envName = envName.Replace("B_64651", "B-64651");
                             }
-                            else if (strfieldValue2.Contains("B_64680"))
+                            else if (envName.Contains("B_64680"))
                             {
-                                strfieldValue2 = strfieldValue2.Replace("B_64680", "B-64680");
+                                envName = envName.Replace("B_64680", "B-64680");
                             }
-                            else if (strfieldValue2.Contains("B_64681"))
+                            else if (envName.Contains("B_64681"))
                             {
-                                strfieldValue2 = strfieldValue2.Replace("B_64681", "B-64681");
+                                envName = envName.Replace("B_64681", "B-64681");
                             }
-                            else if (strfieldValue2.Contains("B_64685"))
+                            else if (envName.Contains("B_64685"))
                             {
-                                strfieldValue2 = strfieldValue2.Replace("B_64685", "B-64685");
+                                envName = envName.Replace("B_64685", "B-64685");
                             }
-                            else if (strfieldValue2.Contains("B_64687"))
+                            else if (envName.Contains("B_64687"))
                             {
-                                strfieldValue2 = strfieldValue2.Replace("B_64687", "B-64687");
+                                envName = envName.Replace("B_64687", "B-64687");
                             }
 
-                            if (strfieldValue != strfieldValue2)
-                                sds_setenv(strfieldValue2, fieldvalue);
+                            if (originalEnvName != envName)
+                                sds_setenv(envName, fieldvalue);
                         }
                     }
                     catch (Exception exception)
@@ -310,12 +310,12 @@ namespace brandui
                     // The ENV field name is mapped to its VALUE twin, for example BSCALEFACTORENV
                     // becomes "bscalefactorvalue". The Replace is case-sensitive, so only an
                     // uppercase "ENV" is stripped. If no twin exists, SetValue throws on null.
-                    FieldInfo OEmFieldCommand = (from ifield in valuefields
+                    FieldInfo valueField = (from ifield in valuefields
                                     where ifield.Name.ToLower().Equals(variablename.Replace("ENV", "").ToLower() + "value")
                                     select ifield).SingleOrDefault<FieldInfo>();
 
 
-                    OEmFieldCommand.SetValue(to, fieldvalue);
+                    valueField.SetValue(to, fieldvalue);
 
                     // This runs after the host write, so the XML is updated even when the host
                     // call failed and showed a message box.
@@ -526,13 +526,13 @@ namespace brandui
                     break;
             }
 			
-            DataMap bHightMap=iutility.DLLWrapper.GetTexHeightList();
+            DataMap textHeightMap=iutility.DLLWrapper.GetTexHeightList();
 
             // The authoritative label-to-height mapping is the list returned by GetTexHeightList.
             // A label missing from that list makes the ToString call fail.
-            iutility.Properties.BHDTEXTVALUE=bHightMap[displayText].ToString();
+            iutility.Properties.BHDTEXTVALUE=textHeightMap[displayText].ToString();
 
-            double textHieght = 0;
+            double textHeight = 0;
 
             if (GblVal.ParentModuleName.ToLower().Equals("acad"))
             {
@@ -560,26 +560,26 @@ namespace brandui
 				// Convert.ToChar throws if the separator is longer than one character.
 				char symbol = Convert.ToChar(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
 				
-                string LTSValueString = LTSCALE.ToString().Trim().Replace(symbol.ToString() , Convert.ToString("."));
+                string LTSValueString = LTSCALE.ToString().Trim().Replace(symbol.ToString() , ".");
 				
                 double LTSValue = GblVal.ConvertToDouble(LTSValueString);
 				
-                textHieght = LTSValue * GblVal.ConvertToDouble(iutility.Properties.BHDTEXTVALUE);
+                textHeight = LTSValue * GblVal.ConvertToDouble(iutility.Properties.BHDTEXTVALUE);
 				
                 if (DLLWrapper.GetRegisterkey().ToLower().Contains("r21") ||
                     DLLWrapper.GetRegisterkey().ToLower().Contains("r22") ||
                     DLLWrapper.GetRegisterkey().ToLower().Contains("r23") ||
                     DLLWrapper.GetRegisterkey().ToLower().Contains("r24"))
-                    DLLWrapper.acedSetVar2017("TEXTSIZE", textHieght);
+                    DLLWrapper.acedSetVar2017("TEXTSIZE", textHeight);
                 else
                 {
                     if (GblVal.Is64BitOperatingSystem)
                     {
-                        acedSetVarx64("TEXTSIZE", textHieght);
+                        acedSetVarx64("TEXTSIZE", textHeight);
                     }
                     else
                     {
-                        acedSetVar("TEXTSIZE", textHieght);
+                        acedSetVar("TEXTSIZE", textHeight);
                     }
                 }
 				
@@ -594,13 +594,13 @@ namespace brandui
 
 				char symbol = Convert.ToChar(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
 				
-                string LTSValueString = LTSCALE.ToString().Trim().Replace(symbol.ToString() , Convert.ToString("."));
+                string LTSValueString = LTSCALE.ToString().Trim().Replace(symbol.ToString() , ".");
 				
                 double LTSValue = GblVal.ConvertToDouble(LTSValueString);
 				
-                textHieght = LTSValue * GblVal.ConvertToDouble(iutility.Properties.BHDTEXTVALUE);
+                textHeight = LTSValue * GblVal.ConvertToDouble(iutility.Properties.BHDTEXTVALUE);
 				
-                DLLWrapper.ZWSetVar("TEXTSIZE", textHieght);
+                DLLWrapper.ZWSetVar("TEXTSIZE", textHeight);
                 DLLWrapper.zwcad_setenv(iutility.Properties.BCOLTXTENV, iutility.Properties.BCOLTXTVALUE);
                 DLLWrapper.zwcad_setenv(iutility.Properties.BHDTEXTENV, iutility.Properties.BHDTEXTVALUE);
                 DLLWrapper.zwcad_setenv(iutility.Properties.BTEXTHOJDENV, displayText);
@@ -617,7 +617,7 @@ namespace brandui
                 {
 					char symbol = Convert.ToChar(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
 					
-					string LTSValueString = LTSCALE.ToString().Trim().Replace(symbol.ToString() , Convert.ToString("."));
+					string LTSValueString = LTSCALE.ToString().Trim().Replace(symbol.ToString() , ".");
 					
 					LTSValue = GblVal.ConvertToDouble(LTSValueString);
                 }
@@ -627,14 +627,14 @@ namespace brandui
                 }
                 try
                 {
-                    textHieght = LTSValue * GblVal.ConvertToDouble(iutility.Properties.BHDTEXTVALUE);
+                    textHeight = LTSValue * GblVal.ConvertToDouble(iutility.Properties.BHDTEXTVALUE);
                 }
                 catch (Exception exception)
                 {
                     MessageBox.Show("Set textsize " + exception.Message);
                 }
 
-                sds_SetVar("TEXTSIZE", textHieght);
+                sds_SetVar("TEXTSIZE", textHeight);
                 sds_setenv(iutility.Properties.BCOLTXTENV, iutility.Properties.BCOLTXTVALUE);
                 sds_setenv(iutility.Properties.BHDTEXTENV, iutility.Properties.BHDTEXTVALUE);
                 sds_setenv(iutility.Properties.BTEXTHOJDENV, displayText);
