@@ -68,32 +68,32 @@ namespace brandui
                 return;
             if (this.SysScaleB646B.Text == "?")
             {
-                string _str = string.Empty;
+                string currentScale = string.Empty;
                 if (this.SysScaleB646BNEW.Text.Contains("."))
-                    _str = this.SysScaleB646BNEW.Text.Trim().TrimEnd(new char[1] { '0'
+                    currentScale = this.SysScaleB646BNEW.Text.Trim().TrimEnd(new char[1] { '0'
             }).TrimEnd(new char[1] {
             '.'
             });
                 else
-                    _str = this.SysScaleB646BNEW.Text.Trim();
-                using (frmNewDialog _frmNewDialog = new frmNewDialog(_str))
+                    currentScale = this.SysScaleB646BNEW.Text.Trim();
+                using (frmNewDialog dialog = new frmNewDialog(currentScale))
                 {
-                    _frmNewDialog.TopMost = true;
-                    _frmNewDialog.lblLTSCALE.Text = "Skala mönster släcksystem";
-                    if (_frmNewDialog.ShowDialog() == DialogResult.OK)
+                    dialog.TopMost = true;
+                    dialog.lblLTSCALE.Text = "Skala mönster släcksystem";
+                    if (dialog.ShowDialog() == DialogResult.OK)
                     {
-                        if (frmMain.IsValidNumber("SysScaleB646B", _frmNewDialog.txtLTSCALE.Text))
+                        if (frmMain.IsValidNumber("SysScaleB646B", dialog.txtLTSCALE.Text))
                         {
-                            this.SysScaleB646BNEW.Text = _frmNewDialog.txtLTSCALE.Text;
-                            if (!this.SysScaleB646B.Items.Contains((object)_frmNewDialog.txtLTSCALE.Text))
+                            this.SysScaleB646BNEW.Text = dialog.txtLTSCALE.Text;
+                            if (!this.SysScaleB646B.Items.Contains(dialog.txtLTSCALE.Text))
                             {
                                 this.SysScaleB646B.Text = "?";
-                                this.lblLTSQuestion.Text = "= " + _frmNewDialog.txtLTSCALE.Text;
+                                this.lblLTSQuestion.Text = "= " + dialog.txtLTSCALE.Text;
                                 this.lblLTSQuestion.Visible = true;
                             }
                             else
                             {
-                                this.SysScaleB646B.Text = _frmNewDialog.txtLTSCALE.Text;
+                                this.SysScaleB646B.Text = dialog.txtLTSCALE.Text;
                                 this.lblLTSQuestion.Visible = false;
                             }
                         }
@@ -168,34 +168,34 @@ namespace brandui
             this.label65.Size = new Size(137, 13);
             this.label65.TabIndex = 0;
             this.label65.Text = "Skala mönster släcksystem:";
-            this.groupBox14.Controls.Add((Control)this.SysColB646HWPF);
-            this.groupBox14.Controls.Add((Control)this.SysColB646GWPF);
-            this.groupBox14.Controls.Add((Control)this.SysColB646FWPF);
-            this.groupBox14.Controls.Add((Control)this.SysColB646EWPF);
-            this.groupBox14.Controls.Add((Control)this.SysColB646DWPF);
-            this.groupBox14.Controls.Add((Control)this.SysColB646CWPF);
-            this.groupBox14.Controls.Add((Control)this.SysColB646BWPF);
-            this.groupBox14.Controls.Add((Control)this.SysColB646AWPF);
-            this.groupBox14.Controls.Add((Control)this.SysScaleB646BNEW);
-            this.groupBox14.Controls.Add((Control)this.lblLTSQuestion);
-            this.groupBox14.Controls.Add((Control)this.SysColB646A);
-            this.groupBox14.Controls.Add((Control)this.SysColB646B);
-            this.groupBox14.Controls.Add((Control)this.SysScaleB646B);
-            this.groupBox14.Controls.Add((Control)this.SysColB646C);
-            this.groupBox14.Controls.Add((Control)this.SysColB646D);
-            this.groupBox14.Controls.Add((Control)this.SysColB646E);
-            this.groupBox14.Controls.Add((Control)this.SysColB646F);
-            this.groupBox14.Controls.Add((Control)this.SysColB646G);
-            this.groupBox14.Controls.Add((Control)this.SysColB646H);
-            this.groupBox14.Controls.Add((Control)this.label5);
-            this.groupBox14.Controls.Add((Control)this.label4);
-            this.groupBox14.Controls.Add((Control)this.label1);
-            this.groupBox14.Controls.Add((Control)this.label3);
-            this.groupBox14.Controls.Add((Control)this.label58);
-            this.groupBox14.Controls.Add((Control)this.label2);
-            this.groupBox14.Controls.Add((Control)this.label62);
-            this.groupBox14.Controls.Add((Control)this.label65);
-            this.groupBox14.Controls.Add((Control)this.label70);
+            this.groupBox14.Controls.Add(this.SysColB646HWPF);
+            this.groupBox14.Controls.Add(this.SysColB646GWPF);
+            this.groupBox14.Controls.Add(this.SysColB646FWPF);
+            this.groupBox14.Controls.Add(this.SysColB646EWPF);
+            this.groupBox14.Controls.Add(this.SysColB646DWPF);
+            this.groupBox14.Controls.Add(this.SysColB646CWPF);
+            this.groupBox14.Controls.Add(this.SysColB646BWPF);
+            this.groupBox14.Controls.Add(this.SysColB646AWPF);
+            this.groupBox14.Controls.Add(this.SysScaleB646BNEW);
+            this.groupBox14.Controls.Add(this.lblLTSQuestion);
+            this.groupBox14.Controls.Add(this.SysColB646A);
+            this.groupBox14.Controls.Add(this.SysColB646B);
+            this.groupBox14.Controls.Add(this.SysScaleB646B);
+            this.groupBox14.Controls.Add(this.SysColB646C);
+            this.groupBox14.Controls.Add(this.SysColB646D);
+            this.groupBox14.Controls.Add(this.SysColB646E);
+            this.groupBox14.Controls.Add(this.SysColB646F);
+            this.groupBox14.Controls.Add(this.SysColB646G);
+            this.groupBox14.Controls.Add(this.SysColB646H);
+            this.groupBox14.Controls.Add(this.label5);
+            this.groupBox14.Controls.Add(this.label4);
+            this.groupBox14.Controls.Add(this.label1);
+            this.groupBox14.Controls.Add(this.label3);
+            this.groupBox14.Controls.Add(this.label58);
+            this.groupBox14.Controls.Add(this.label2);
+            this.groupBox14.Controls.Add(this.label62);
+            this.groupBox14.Controls.Add(this.label65);
+            this.groupBox14.Controls.Add(this.label70);
             this.groupBox14.Location = new Point(10, 9);
             this.groupBox14.Name = "groupBox14";
             this.groupBox14.Size = new Size(504, 357);
@@ -207,55 +207,55 @@ namespace brandui
             this.SysColB646HWPF.Size = new Size(125, 37);
             this.SysColB646HWPF.TabIndex = 26;
             this.SysColB646HWPF.Text = "elementHost1";
-            this.SysColB646HWPF.Child = (System.Windows.UIElement)this.SysColB646HWPFChild;
+            this.SysColB646HWPF.Child = this.SysColB646HWPFChild;
             this.SysColB646GWPF.Location = new Point(334, 268);
             this.SysColB646GWPF.Name = "SysColB646GWPF";
             this.SysColB646GWPF.Size = new Size(125, 37);
             this.SysColB646GWPF.TabIndex = 25;
             this.SysColB646GWPF.Text = "elementHost1";
-            this.SysColB646GWPF.Child = (System.Windows.UIElement)this.SysColB646GWPFChild;
+            this.SysColB646GWPF.Child = this.SysColB646GWPFChild;
             this.SysColB646FWPF.Location = new Point(334, 229);
             this.SysColB646FWPF.Name = "SysColB646FWPF";
             this.SysColB646FWPF.Size = new Size(125, 37);
             this.SysColB646FWPF.TabIndex = 24;
             this.SysColB646FWPF.Text = "elementHost1";
-            this.SysColB646FWPF.Child = (System.Windows.UIElement)this.SysColB646FWPFChild;
+            this.SysColB646FWPF.Child = this.SysColB646FWPFChild;
             this.SysColB646EWPF.Location = new Point(334, 189);
             this.SysColB646EWPF.Name = "SysColB646EWPF";
             this.SysColB646EWPF.Size = new Size(125, 37);
             this.SysColB646EWPF.TabIndex = 23;
             this.SysColB646EWPF.Text = "elementHost1";
-            this.SysColB646EWPF.Child = (System.Windows.UIElement)this.SysColB646EWPFChild;
+            this.SysColB646EWPF.Child = this.SysColB646EWPFChild;
             this.SysColB646DWPF.Location = new Point(334, 151);
             this.SysColB646DWPF.Name = "SysColB646DWPF";
             this.SysColB646DWPF.Size = new Size(125, 37);
             this.SysColB646DWPF.TabIndex = 22;
             this.SysColB646DWPF.Text = "elementHost1";
-            this.SysColB646DWPF.Child = (System.Windows.UIElement)this.SysColB646DWPFChild;
+            this.SysColB646DWPF.Child = this.SysColB646DWPFChild;
             this.SysColB646CWPF.Location = new Point(334, 113);
             this.SysColB646CWPF.Name = "SysColB646CWPF";
             this.SysColB646CWPF.Size = new Size(125, 37);
             this.SysColB646CWPF.TabIndex = 21;
             this.SysColB646CWPF.Text = "elementHost1";
-            this.SysColB646CWPF.Child = (System.Windows.UIElement)this.SysColB646CWPFChild;
+            this.SysColB646CWPF.Child = this.SysColB646CWPFChild;
             this.SysColB646BWPF.Location = new Point(334, 46);
             this.SysColB646BWPF.Name = "SysColB646BWPF";
             this.SysColB646BWPF.Size = new Size(125, 37);
             this.SysColB646BWPF.TabIndex = 20;
             this.SysColB646BWPF.Text = "elementHost1";
-            this.SysColB646BWPF.Child = (System.Windows.UIElement)this.SysColB646BWPFChild;
+            this.SysColB646BWPF.Child = this.SysColB646BWPFChild;
 
             this.SysColB646AWPF.Location = new Point(334, 10);
             this.SysColB646AWPF.Name = "SysColB646AWPF";
             this.SysColB646AWPF.Size = new Size(125, 37);
             this.SysColB646AWPF.TabIndex = 19;
             this.SysColB646AWPF.Text = "elementHost1";
-            this.SysColB646AWPF.Child = (System.Windows.UIElement)this.SysColB646AWPFChild;
+            this.SysColB646AWPF.Child = this.SysColB646AWPFChild;
             this.SysScaleB646BNEW.Location = new Point(151, 87);
             this.SysScaleB646BNEW.Name = "SysScaleB646BNEW";
             this.SysScaleB646BNEW.Size = new Size(100, 20);
             this.SysScaleB646BNEW.TabIndex = 18;
-            this.SysScaleB646BNEW.Tag = (object)"number";
+            this.SysScaleB646BNEW.Tag = "number";
             this.SysScaleB646BNEW.Visible = false;
             this.lblLTSQuestion.AutoSize = true;
             this.lblLTSQuestion.Location = new Point(463, 91);
@@ -265,7 +265,7 @@ namespace brandui
             this.lblLTSQuestion.Text = "label1";
             this.lblLTSQuestion.Visible = false;
             this.SysColB646A.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.SysColB646A.ColorIndex = (short)0;
+            this.SysColB646A.ColorIndex = 0;
             this.SysColB646A.DrawMode = DrawMode.OwnerDrawFixed;
             this.SysColB646A.DropDownStyle = ComboBoxStyle.DropDownList;
             this.SysColB646A.FormattingEnabled = true;
@@ -276,7 +276,7 @@ namespace brandui
             this.SysColB646A.Visible = false;
             this.SysColB646A.SelectedIndexChanged += new EventHandler(this.SysColB646A_SelectedIndexChanged);
             this.SysColB646B.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.SysColB646B.ColorIndex = (short)0;
+            this.SysColB646B.ColorIndex = 0;
             this.SysColB646B.DrawMode = DrawMode.OwnerDrawFixed;
             this.SysColB646B.DropDownStyle = ComboBoxStyle.DropDownList;
             this.SysColB646B.FormattingEnabled = true;
@@ -288,36 +288,36 @@ namespace brandui
             this.SysScaleB646B.FormattingEnabled = true;
             this.SysScaleB646B.Items.AddRange(new object[21]
       {
-        (object) "1",
-        (object) "2",
-        (object) "5",
-        (object) "10",
-        (object) "20",
-        (object) "30",
-        (object) "40",
-        (object) "50",
-        (object) "60",
-        (object) "70",
-        (object) "75",
-        (object) "80",
-        (object) "90",
-        (object) "100",
-        (object) "150",
-        (object) "200",
-        (object) "250",
-        (object) "300",
-        (object) "400",
-        (object) "500",
-        (object) "?"
+        "1",
+        "2",
+        "5",
+        "10",
+        "20",
+        "30",
+        "40",
+        "50",
+        "60",
+        "70",
+        "75",
+        "80",
+        "90",
+        "100",
+        "150",
+        "200",
+        "250",
+        "300",
+        "400",
+        "500",
+        "?"
       });
             this.SysScaleB646B.Location = new Point(336, 87);
             this.SysScaleB646B.Name = "SysScaleB646B";
             this.SysScaleB646B.Size = new Size(122, 21);
             this.SysScaleB646B.TabIndex = 2;
-            this.SysScaleB646B.Tag = (object)"";
+            this.SysScaleB646B.Tag = "";
             this.SysScaleB646B.SelectedIndexChanged += new EventHandler(this.SysScaleB646B_SelectedIndexChanged);
             this.SysColB646C.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.SysColB646C.ColorIndex = (short)0;
+            this.SysColB646C.ColorIndex = 0;
             this.SysColB646C.DrawMode = DrawMode.OwnerDrawFixed;
             this.SysColB646C.DropDownStyle = ComboBoxStyle.DropDownList;
             this.SysColB646C.FormattingEnabled = true;
@@ -326,7 +326,7 @@ namespace brandui
             this.SysColB646C.Size = new Size(121, 21);
             this.SysColB646C.TabIndex = 3;
             this.SysColB646C.Visible = false;
-            this.SysColB646D.ColorIndex = (short)0;
+            this.SysColB646D.ColorIndex = 0;
             this.SysColB646D.DrawMode = DrawMode.OwnerDrawFixed;
             this.SysColB646D.DropDownStyle = ComboBoxStyle.DropDownList;
             this.SysColB646D.Location = new Point(335, 156);
@@ -334,7 +334,7 @@ namespace brandui
             this.SysColB646D.Size = new Size(121, 21);
             this.SysColB646D.TabIndex = 4;
             this.SysColB646D.Visible = false;
-            this.SysColB646E.ColorIndex = (short)0;
+            this.SysColB646E.ColorIndex = 0;
             this.SysColB646E.DrawMode = DrawMode.OwnerDrawFixed;
             this.SysColB646E.DropDownStyle = ComboBoxStyle.DropDownList;
             this.SysColB646E.Location = new Point(335, 195);
@@ -342,7 +342,7 @@ namespace brandui
             this.SysColB646E.Size = new Size(121, 21);
             this.SysColB646E.TabIndex = 5;
             this.SysColB646E.Visible = false;
-            this.SysColB646F.ColorIndex = (short)0;
+            this.SysColB646F.ColorIndex = 0;
             this.SysColB646F.DrawMode = DrawMode.OwnerDrawFixed;
             this.SysColB646F.DropDownStyle = ComboBoxStyle.DropDownList;
             this.SysColB646F.Location = new Point(335, 237);
@@ -350,7 +350,7 @@ namespace brandui
             this.SysColB646F.Size = new Size(121, 21);
             this.SysColB646F.TabIndex = 6;
             this.SysColB646F.Visible = false;
-            this.SysColB646G.ColorIndex = (short)0;
+            this.SysColB646G.ColorIndex = 0;
             this.SysColB646G.DrawMode = DrawMode.OwnerDrawFixed;
             this.SysColB646G.DropDownStyle = ComboBoxStyle.DropDownList;
             this.SysColB646G.Location = new Point(335, 279);
@@ -358,7 +358,7 @@ namespace brandui
             this.SysColB646G.Size = new Size(121, 21);
             this.SysColB646G.TabIndex = 7;
             this.SysColB646G.Visible = false;
-            this.SysColB646H.ColorIndex = (short)0;
+            this.SysColB646H.ColorIndex = 0;
             this.SysColB646H.DrawMode = DrawMode.OwnerDrawFixed;
             this.SysColB646H.DropDownStyle = ComboBoxStyle.DropDownList;
             this.SysColB646H.Location = new Point(335, 304);
@@ -411,26 +411,26 @@ namespace brandui
             this.BSD.FormattingEnabled = true;
             this.BSD.Items.AddRange(new object[10]
       {
-        (object) "0.1",
-        (object) "0.2",
-        (object) "0.3",
-        (object) "0.4",
-        (object) "0.5",
-        (object) "0.6",
-        (object) "0.7",
-        (object) "0.8",
-        (object) "0.9",
-        (object) "1.0"
+        "0.1",
+        "0.2",
+        "0.3",
+        "0.4",
+        "0.5",
+        "0.6",
+        "0.7",
+        "0.8",
+        "0.9",
+        "1.0"
       });
             this.BSD.Location = new Point(304, 71);
             this.BSD.Name = "BSD";
             this.BSD.Size = new Size(121, 21);
             this.BSD.TabIndex = 10;
-            this.BSD.Tag = (object)"number";
+            this.BSD.Tag = "number";
             this.AutoScaleDimensions = new SizeF(96f, 96f);
             this.AutoScaleMode = AutoScaleMode.Dpi;
             this.AutoSize = true;
-            this.Controls.Add((Control)this.groupBox14);
+            this.Controls.Add(this.groupBox14);
             this.Name = "BrandYtor";
             this.Size = new Size(517, 380);
             this.groupBox14.ResumeLayout(false);
