@@ -108,7 +108,7 @@ namespace brandui
             {
                 Cursor = Cursors.WaitCursor;
                 // Group maps are merged into one map. The DataConverter results come first, then
-                // the form's own CtlsToDataMap results for the same groups.
+                // the form's own CtlsToDataMap results for most of those groups.
                 var outMap = DataConverter.CtlsToDataMap(this.groupscf.Controls);
                 outMap.Append(DataConverter.CtlsToDataMap(this.basicsettings.Controls)); 
                 outMap.Append(DataConverter.CtlsToDataMap(this.LagerforUtrymningvag.Controls));

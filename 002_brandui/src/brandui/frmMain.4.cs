@@ -37,9 +37,9 @@ namespace brandui
 
             } else if (GblVal.ParentModuleName.ToLower() == "icad") {
                 if (GblVal.Is64BitOperatingSystem) {
-                    sdsPostCommandx64().ToString();
+                    sdsPostCommandx64();
                 } else {
-                    sdsPostCommand().ToString();
+                    sdsPostCommand();
                 }
             } else if (GblVal.ParentModuleName.ToLower().Equals("zwcad") || GblVal.ParentModuleName.ToLower().Equals("bcad")) {
                 iutility.DLLWrapper.InvokezwPostCommand("-TOOLBAR BrandD2.TB_BRAND SHOW ");
@@ -192,7 +192,7 @@ namespace brandui
                     if(loadedutrva == false) {
                         loadedutrva = true;
 
-                        // Each group is mapped twice, first by the iutility converter and then by
+                        // Most groups are mapped twice, first by the iutility converter and then by
                         // this form's DataMapToCtls, which also sets up the WPF colour pickers and
                         // the ControlsCollection entries.
                         iutility.DataConverter.DataMapToCtls(data, symbolutrva.Controls);
@@ -386,10 +386,10 @@ namespace brandui
                 SystemSettings systemsetting = GetBrandBR(tabControl2.SelectedIndex);
                 string tabname = "Brand B646";
                 string dataloadedkey = tabname + tabControl2.TabPages[tabControl2.SelectedIndex].Text;
-                object tempdata = dataloaded[dataloadedkey];
+                object dataloadedvalue = dataloaded[dataloadedkey];
                 // A page opened before is restored from savedata with the user's edits. A first
                 // visit takes the defaults from data and then marks the page as loaded.
-                if (tempdata != null && Convert.ToBoolean(tempdata))
+                if (dataloadedvalue != null && Convert.ToBoolean(dataloadedvalue))
                 {
                     iutility.DataConverter.DataMapToCtls((iutility.DataMap)savedata[dataloadedkey],
                         systemsetting.Controls[0].Controls); //Load Value from Memory
@@ -678,7 +678,7 @@ namespace brandui
             iutility.DLLWrapper.GetTexHeightList();
             // Custom heights are sorted numerically so the last one is the largest. A green rule
             // is drawn under it and under 10, and above "?", to group the list.
-            var best = iutility.DLLWrapper.currentHeightList.Where(v => v.IsCustom).OrderBy(v => iutility.GblVal.ConvertToDoubleQ(v.ValueMember)).ToArray();
+            var customHeights = iutility.DLLWrapper.currentHeightList.Where(v => v.IsCustom).OrderBy(v => iutility.GblVal.ConvertToDoubleQ(v.ValueMember)).ToArray();
             if (item.DisplayMember.ToLower() == "?") {
                 e.Graphics.DrawLine(Pens.Green, new Point(e.Bounds.Left, e.Bounds.Top - 1), new Point(e.Bounds.Right, e.Bounds.Top - 1));
             }
@@ -689,8 +689,8 @@ namespace brandui
                 e.Graphics.DrawLine(Pens.Green, new Point(e.Bounds.Left, e.Bounds.Bottom - 1), new Point(e.Bounds.Right, e.Bounds.Bottom - 1));
             }
 
-            if(best != null && best.Length > 0) {
-                if (iutility.GblVal.ConvertToDoubleQ(item.ValueMember) == iutility.GblVal.ConvertToDoubleQ(best.Last().ValueMember)) {
+            if(customHeights != null && customHeights.Length > 0) {
+                if (iutility.GblVal.ConvertToDoubleQ(item.ValueMember) == iutility.GblVal.ConvertToDoubleQ(customHeights.Last().ValueMember)) {
                     e.Graphics.DrawLine(Pens.Green, new Point(e.Bounds.Left, e.Bounds.Bottom - 1), new Point(e.Bounds.Right, e.Bounds.Bottom - 1));
                 }
             }
@@ -707,7 +707,7 @@ namespace brandui
             iutility.DLLWrapper.GetPlineWList();
             // This uses the same grouping as the text heights, with the rule drawn under "100" and
             // under the largest custom width.
-            var best = iutility.DLLWrapper.currentPlineWList.Where(v => v.IsCustom).OrderBy(v => iutility.GblVal.ConvertToDoubleQ(v.ValueMember)).ToArray();
+            var customWidths = iutility.DLLWrapper.currentPlineWList.Where(v => v.IsCustom).OrderBy(v => iutility.GblVal.ConvertToDoubleQ(v.ValueMember)).ToArray();
             if(item.DisplayMember.ToLower() == "?") {
                 e.Graphics.DrawLine(Pens.Green, new Point(e.Bounds.Left, e.Bounds.Top - 1), new Point(e.Bounds.Right, e.Bounds.Top - 1));
             }
@@ -716,8 +716,8 @@ namespace brandui
                 e.Graphics.DrawLine(Pens.Green, new Point(e.Bounds.Left, e.Bounds.Bottom - 1), new Point(e.Bounds.Right, e.Bounds.Bottom - 1));
             }
 
-            if(best != null && best.Length > 0) {
-                if (iutility.GblVal.ConvertToDoubleQ(item.DisplayMember) == iutility.GblVal.ConvertToDoubleQ(best.Last().DisplayMember)) {
+            if(customWidths != null && customWidths.Length > 0) {
+                if (iutility.GblVal.ConvertToDoubleQ(item.DisplayMember) == iutility.GblVal.ConvertToDoubleQ(customWidths.Last().DisplayMember)) {
                     e.Graphics.DrawLine(Pens.Green, new Point(e.Bounds.Left, e.Bounds.Bottom - 1), new Point(e.Bounds.Right, e.Bounds.Bottom - 1));
                 }
             }

@@ -32,14 +32,14 @@ namespace brandui
             // in the list builders would silently disable this branch.
             if (w.Text == "Redigera / Tabort")
             {
-                using (frmNewDialogW frmht = new frmNewDialogW())
+                using (frmNewDialogW frmwidth = new frmNewDialogW())
                 {
-                    var result=frmht.ShowDialog();
+                    var result=frmwidth.ShowDialog();
                     if(result == DialogResult.OK)
                     {
                         // An invalid number leaves the list and the current text as they are, with
                         // no rebuild.
-                        if(IsValidNumber(w.Name,frmht.txtLTSCALE.Text ))
+                        if(IsValidNumber(w.Name,frmwidth.txtLTSCALE.Text ))
                         {
                             // Refreshes currentPlineWList so the duplicate check below sees values
                             // stored by other combos or earlier edits.
@@ -47,11 +47,11 @@ namespace brandui
                             bool exist = false;
                             // An item picked in the dialog with a null Id is treated as new, so it
                             // is added even if an equal value already exists.
-                            if (((PlineWItem)frmht.PLINEWIDTH.SelectedItem).Id != null)
+                            if (((PlineWItem)frmwidth.PLINEWIDTH.SelectedItem).Id != null)
                             {
                                 // Ids are compared case-insensitively; a stored item with a null
                                 // Id would throw here.
-                                PlineWItem[] pl = DLLWrapper.currentPlineWList.Where(v => v.Id.ToLower() == ((PlineWItem)frmht.PLINEWIDTH.SelectedItem).Id.ToLower()).ToArray();
+                                PlineWItem[] pl = DLLWrapper.currentPlineWList.Where(v => v.Id.ToLower() == ((PlineWItem)frmwidth.PLINEWIDTH.SelectedItem).Id.ToLower()).ToArray();
                                 if (pl.Length > 0)
                                 {
                                     exist = true;
@@ -61,7 +61,7 @@ namespace brandui
                             {
                                 // Store first, then reload; the rebuilt list is built from the
                                 // reloaded data, not from a local copy.
-                                DLLWrapper.AddPlineW(frmht.txtLTSCALE.Text);
+                                DLLWrapper.AddPlineW(frmwidth.txtLTSCALE.Text);
                                 DLLWrapper.GetPlineWList();
                                 List<PlineWItem> WlistItemschanged = new List<PlineWItem>();
                                 List<PlineWItem> PlineWlistnoncustom = DLLWrapper.currentPlineWList.Where(v => v.IsCustom == false).ToList();
@@ -83,13 +83,13 @@ namespace brandui
                                 // Setting Text selects the matching item by display text; if no
                                 // item displays exactly the typed string, such as "0.50" against
                                 // "0,5", no item is selected.
-                                w.Text = frmht.txtLTSCALE.Text;
+                                w.Text = frmwidth.txtLTSCALE.Text;
                             }
                             else
                             {
                                 // The value already exists, so the combo only switches to it;
                                 // nothing is stored.
-                                w.Text = frmht.txtLTSCALE.Text;
+                                w.Text = frmwidth.txtLTSCALE.Text;
                             }
                         }
                     }
@@ -97,24 +97,24 @@ namespace brandui
                     {
                         // Retry is the dialog's result for editing an existing custom entry rather
                         // than adding one.
-                        if (IsValidNumber(w.Name, frmht.txtLTSCALE.Text))
+                        if (IsValidNumber(w.Name, frmwidth.txtLTSCALE.Text))
                         {
                             DLLWrapper.GetPlineWList();
                             // Only custom items can be updated; if the selection is a standard
                             // item, exist stays false and only the text changes. SelectedItem is
                             // cast without a null check.
-                            PlineWItem[] pl = DLLWrapper.currentPlineWList.Where(v => v.IsCustom==true).Where(v => v.Id.ToLower() == ((PlineWItem)frmht.PLINEWIDTH.SelectedItem).Id.ToLower()).ToArray();
+                            PlineWItem[] pl = DLLWrapper.currentPlineWList.Where(v => v.IsCustom==true).Where(v => v.Id.ToLower() == ((PlineWItem)frmwidth.PLINEWIDTH.SelectedItem).Id.ToLower()).ToArray();
                             bool exist = false;
                             if(pl.Length>0)
                             {
                                 exist = true;
                             }
-                            PlineWItem obj = (PlineWItem)frmht.PLINEWIDTH.SelectedItem;
+                            PlineWItem selectedItem = (PlineWItem)frmwidth.PLINEWIDTH.SelectedItem;
                             if(exist)
                             {
                                 // The update is keyed by Id, so the display text can change while
                                 // the stored identity stays the same.
-                                DLLWrapper.UpdatePlineW(obj.Id,frmht.txtLTSCALE.Text);
+                                DLLWrapper.UpdatePlineW(selectedItem.Id,frmwidth.txtLTSCALE.Text);
                                 DLLWrapper.GetPlineWList();
                                 List<PlineWItem> WlistItemschanged = new List<PlineWItem>();
                                 List<PlineWItem> PlineWlistnoncustom = DLLWrapper.currentPlineWList.Where(v =>v.IsCustom==false).ToList();
@@ -127,11 +127,11 @@ namespace brandui
                                 w.DataSource = WlistItemschanged.ToList();
                                 w.DisplayMember = "DisplayMember";
                                 w.ValueMember = "ValueMember";
-                                w.Text = frmht.txtLTSCALE.Text;
+                                w.Text = frmwidth.txtLTSCALE.Text;
                             }
                             else
                             {
-                                w.Text = frmht.txtLTSCALE.Text;
+                                w.Text = frmwidth.txtLTSCALE.Text;
                             }
                         }
                     }
@@ -167,12 +167,12 @@ namespace brandui
                     // already covers them.
                     if ((w.Name.ToLower().StartsWith("sysltw")) || (w.Name.ToLower().StartsWith("wb6")) || (w.Name.ToLower().StartsWith("sysltwsam")) || w.Name.ToLower().StartsWith("sysltwinst") || (w.Name.ToLower().StartsWith("sysltwutrva")))
                     {
-                        using (frmNewDialogWQ frmht = new frmNewDialogWQ())
+                        using (frmNewDialogWQ frmwidth = new frmNewDialogWQ())
                         {
-                            var result = frmht.ShowDialog();
+                            var result = frmwidth.ShowDialog();
                             if (result == DialogResult.OK)
                             {
-                                if (IsValidNumber(w.Name, frmht.txtLTSCALE.Text))
+                                if (IsValidNumber(w.Name, frmwidth.txtLTSCALE.Text))
                                 {
                                     DLLWrapper.GetPlineWList();
                                     bool exist = false;
@@ -180,14 +180,14 @@ namespace brandui
                                     // count as the same width when ConvertToDoubleQ parses both to
                                     // the same number. This branch sorts custom items by
                                     // DisplayMember, while the edit branch sorts by ValueMember.
-                                    PlineWItem[] pl = DLLWrapper.currentPlineWList.Where(v => iutility.GblVal.ConvertToDoubleQ(v.DisplayMember.ToLower()) == iutility.GblVal.ConvertToDoubleQ(frmht.txtLTSCALE.Text)).ToArray();
+                                    PlineWItem[] pl = DLLWrapper.currentPlineWList.Where(v => iutility.GblVal.ConvertToDoubleQ(v.DisplayMember.ToLower()) == iutility.GblVal.ConvertToDoubleQ(frmwidth.txtLTSCALE.Text)).ToArray();
                                     if (pl.Length > 0)
                                     {
                                         exist = true;
                                     }
                                     if (!exist)
                                     {
-                                        DLLWrapper.AddPlineW(frmht.txtLTSCALE.Text);
+                                        DLLWrapper.AddPlineW(frmwidth.txtLTSCALE.Text);
                                         DLLWrapper.GetPlineWList();
                                         List<PlineWItem> WlistItemschanged = new List<PlineWItem>();
                                         List<PlineWItem> PlineWlistnoncustom = DLLWrapper.currentPlineWList.Where(v => v.IsCustom == false).ToList();
@@ -200,7 +200,7 @@ namespace brandui
                                         w.DataSource = WlistItemschanged.ToList();
                                         w.DisplayMember = "DisplayMember";
                                         w.ValueMember = "ValueMember";
-                                        w.Text = frmht.txtLTSCALE.Text;
+                                        w.Text = frmwidth.txtLTSCALE.Text;
                                     }
                                     else
                                     {
@@ -262,15 +262,15 @@ namespace brandui
                         {
                             DataMap textHeightList = iutility.DLLWrapper.GetTexHeightList();
                             string displayName = string.Empty;
-                            string ltscale = string.Empty;
+                            string heightValue = string.Empty;
                             bool exist = false;
                             foreach (string key in textHeightList.Keys)
                             {
                                 displayName = key;
-                                ltscale = textHeightList.GetStrParam(key);
+                                heightValue = textHeightList.GetStrParam(key);
                                 // Matches by numeric value, so "2.5" and "2,5" count as one height
                                 // when both parse to the same number.
-                                if (iutility.GblVal.ConvertToDoubleQ(frmht.txtLTSCALE.Text.ToLower()) == iutility.GblVal.ConvertToDoubleQ(ltscale.ToLower()))
+                                if (iutility.GblVal.ConvertToDoubleQ(frmht.txtLTSCALE.Text.ToLower()) == iutility.GblVal.ConvertToDoubleQ(heightValue.ToLower()))
                                 {
                                     exist = true;
                                     break;
@@ -315,13 +315,13 @@ namespace brandui
                         {
                             DataMap textHeightList = iutility.DLLWrapper.GetTexHeightList();
                             string displayName = string.Empty;
-                            string ltscale = string.Empty;
+                            string heightValue = string.Empty;
                             bool exist = false;
                             var dispname = "Texthöjd " + frmht.txtLTSCALE.Text.Replace(".", ",") + " mm";
                             foreach (string key in textHeightList.Keys)
                             {
                                 displayName = key;
-                                ltscale = textHeightList.GetStrParam(key);
+                                heightValue = textHeightList.GetStrParam(key);
                                 // Edit targets are matched by display name, ignoring case, not by
                                 // value.
                                 if (displayName.ToLower() == ((HeightItem)frmht.BTEXTHOJD.SelectedItem).DisplayMember.ToLower())
@@ -332,8 +332,8 @@ namespace brandui
                             }
                             if (exist)
                             {
-                                // Passes the lowercased name; whether the store matches names
-                                // case-sensitively decides whether this finds the entry.
+                                // Passes the lowercased name; the store matches names ignoring
+                                // case, so this still finds the entry.
                                 iutility.DLLWrapper.UpdateTextHeight(((HeightItem)frmht.BTEXTHOJD.SelectedItem).DisplayMember.ToLower(), frmht.txtLTSCALE.Text);
                                 textHeightList = iutility.DLLWrapper.GetTexHeightList();
                                 List<HeightItem> itemschanged = new List<HeightItem>();
@@ -382,14 +382,14 @@ namespace brandui
                 string OriginalDisplayname = string.Empty;
                 DataMap textHeightList = iutility.DLLWrapper.GetTexHeightList();
                 string displayName = string.Empty;
-                string ltscale = string.Empty;
-                // This loop only sets displayName and ltscale, and both are reset before use
+                string heightValue = string.Empty;
+                // This loop only sets displayName and heightValue, and both are reset before use
                 // below, so it does not change the outcome.
                 foreach (string key in textHeightList.Keys)
                 {
                     displayName = key;
-                    ltscale = textHeightList.GetStrParam(key);
-                    if (lblTXTQuestion.Text.ToLower() == ltscale.ToLower())
+                    heightValue = textHeightList.GetStrParam(key);
+                    if (lblTXTQuestion.Text.ToLower() == heightValue.ToLower())
                     {
                         break;
                     }
@@ -405,16 +405,16 @@ namespace brandui
                         {
                             textHeightList = iutility.DLLWrapper.GetTexHeightList();
                             displayName = string.Empty;
-                            ltscale = string.Empty;
+                            heightValue = string.Empty;
                             bool exist = false;
                             foreach (string key in textHeightList.Keys)
                             {
                                 displayName = key;
-                                ltscale = textHeightList.GetStrParam(key);
+                                heightValue = textHeightList.GetStrParam(key);
                                 // Counts as a duplicate only if both the name and the value text
                                 // match, ignoring case; the same value under a new name is added
                                 // as a new entry.
-                                if (frmht.txtDisplayName.Text.ToLower() == displayName.ToLower() && frmht.txtLTSCALE.Text.ToLower() == ltscale.ToLower())
+                                if (frmht.txtDisplayName.Text.ToLower() == displayName.ToLower() && frmht.txtLTSCALE.Text.ToLower() == heightValue.ToLower())
                                 {
                                     exist = true;
                                     break;
