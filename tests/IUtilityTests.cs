@@ -16,7 +16,7 @@ namespace Tests
     [Collection("Global")]
     public class IUtilityTests : IDisposable
     {
-        private static readonly string Install = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "002_brandui", "install");
+        private static readonly string Install = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "brandui", "install");
         private readonly string oldAppPath = GblVal.AppPath;
 
         public IUtilityTests()
